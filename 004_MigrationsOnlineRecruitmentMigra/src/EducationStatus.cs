@@ -1,10 +1,15 @@
 using System;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using DAL.OnlineRecruitment.ApplicationContext;
 #nullable disable
 namespace Migrations.OnlineRecruitment.Migrations;
 
-partial class EducationStatus
+[DbContext(typeof(OnlineRecruitmentContext))]
+[Migration("20251120122520_EducationStatus")]
+public partial class EducationStatus : Migration
 {
     /// <inheritdoc />
     protected override void BuildTargetModel(ModelBuilder modelBuilder)
@@ -3384,5 +3389,29 @@ modelBuilder
                 b.Navigation("Employees");
             });
 #pragma warning restore 612, 618
+    }
+
+    /// <inheritdoc />
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.CreateTable(
+            name: "EducationStatus",
+            columns: table => new
+            {
+                EducationStatusCode = table.Column<int>(type: "int", nullable: false),
+                Arabic_Name = table.Column<string>(type: "nvarchar(255)", maxLength: 255, nullable: true),
+                Name = table.Column<string>(type: "nvarchar(255)", maxLength: 255, nullable: true)
+            },
+            constraints: table =>
+            {
+                table.PrimaryKey("PK_EducationStatus", x => x.EducationStatusCode);
+            });
+    }
+
+    /// <inheritdoc />
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.DropTable(
+            name: "EducationStatus");
     }
 }

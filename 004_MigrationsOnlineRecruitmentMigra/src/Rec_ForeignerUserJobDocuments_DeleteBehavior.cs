@@ -11,6 +11,14 @@ namespace Migrations.OnlineRecruitment.Migrations
     [Migration("20260217125240_Rec_ForeignerUserJobDocuments_DeleteBehavior")]
     public partial class Rec_ForeignerUserJobDocuments_DeleteBehavior : Migration
     {
+        /// <summary>
+        /// EF Core creates migrations through a public parameterless constructor, so this one must
+        /// remain.
+        /// </summary>
+        public Rec_ForeignerUserJobDocuments_DeleteBehavior()
+        {
+        }
+
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {

@@ -1,0 +1,7 @@
+namespace SharedKernel.Global;
+
+public enum Languages
+{
+    English = 1,
+    Arabic = 2
+}

@@ -1,0 +1,6 @@
+namespace SharedKernel.Global.Resource;
+
+public static class CommonRes
+{
+    public static string MsgNoData => "No data found";
+}
