@@ -1,6 +1,7 @@
 using DAL.OnlineRecruitment.ApplicationContext;
 using Microsoft.EntityFrameworkCore;
 using SharedKernel.Global;
+using DAL.OnlineRecruitment.ApplicationContext;
 using SST.Dapper;
 
 namespace OnlineRecruitment.Tests;

@@ -26,6 +26,12 @@ namespace BLL.OnlineRecruitment.AppService
         private readonly IUnitOfWork _unitOfWork;
         private readonly IMapper _mapper;
 
+        public ForeignerHomeAppService(IUnitOfWork unitOfWork, IMapper mapper) : base(unitOfWork, mapper)
+        {
+            _unitOfWork = unitOfWork;
+            _mapper = mapper;
+        }
+
         public LogData LogData { get; set; }
 
         public SendMailData SendMailData { get; set; }

@@ -15,6 +15,12 @@ namespace BLL.OnlineRecruitment.AppService
         private readonly IUnitOfWork _unitOfWork;
         private readonly IMapper _mapper;
 
+        public ForeignerLoginAppService(IUnitOfWork unitOfWork, IMapper mapper)
+        {
+            _unitOfWork = unitOfWork;
+            _mapper = mapper;
+        }
+
         public LogData LogData { get; set; }
         public static readonly int TokenExpireMinutes = 60;
         public string GeneralPassword;

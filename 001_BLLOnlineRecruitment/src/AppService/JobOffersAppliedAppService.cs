@@ -1,12 +1,10 @@
 using AutoMapper;
 using BLL.OnlineRecruitment.IAppService;
-using BLL.OnlineRecruitment.Pagination;
 using DAL.OnlineRecruitment;
 using DAL.OnlineRecruitment.Entities;
 using DAL.OnlineRecruitment.UnitOfWork;
 using Microsoft.EntityFrameworkCore;
 using Models.OnlineRecruitment;
-using SharedKernel.OnlineRecruitment.Response;
 using DALTATO.Dapper;
 using DALTATO.Exceptions;
 using DALTATO.ExtensionMethods;
@@ -18,6 +16,12 @@ namespace BLL.OnlineRecruitment.AppService
     {
         private readonly IUnitOfWork _unitOfWork;
         private readonly IMapper _mapper;
+
+        public JobOffersAppliedAppService(IUnitOfWork unitOfWork, IMapper mapper)
+        {
+            _unitOfWork = unitOfWork;
+            _mapper = mapper;
+        }
 
         public LogData LogData { get; set; }
 

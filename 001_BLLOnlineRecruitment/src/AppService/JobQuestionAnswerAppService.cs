@@ -16,7 +16,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using static DAL.OnlineRecruitment.ApplicationContext;
+using DAL.OnlineRecruitment.ApplicationContext;
+using static DAL.OnlineRecruitment.ApplicationContext.AppConfiguration;
 
 namespace BLL.OnlineRecruitment.AppService
 {
@@ -24,6 +25,12 @@ namespace BLL.OnlineRecruitment.AppService
     {
         private readonly IUnitOfWork _unitOfWork;
         private readonly IMapper _mapper;
+
+        public JobQuestionAnswerAppService(IUnitOfWork unitOfWork, IMapper mapper) : base(unitOfWork, mapper)
+        {
+            _unitOfWork = unitOfWork;
+            _mapper = mapper;
+        }
 
 
         public LogData? LogData { get; set; }

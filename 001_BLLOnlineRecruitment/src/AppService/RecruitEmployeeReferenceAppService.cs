@@ -20,6 +20,12 @@ namespace BLL.OnlineRecruitment.AppService
         private readonly IUnitOfWork _unitOfWork;
         private readonly IMapper _mapper;
 
+        public RecruitEmployeeReferenceAppService(IUnitOfWork unitOfWork, IMapper mapper)
+        {
+            _unitOfWork = unitOfWork;
+            _mapper = mapper;
+        }
+
         #endregion
 
         #region Properties

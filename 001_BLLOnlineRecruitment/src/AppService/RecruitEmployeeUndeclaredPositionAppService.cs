@@ -24,12 +24,48 @@ namespace BLL.OnlineRecruitment.AppService
         private readonly IUnitOfWork _unitOfWork;
         private readonly IMapper _mapper;
 
+        public RecruitEmployeeUndeclaredPositionAppService(IUnitOfWork unitOfWork, IMapper mapper) : base(unitOfWork, mapper)
+        {
+            _unitOfWork = unitOfWork;
+            _mapper = mapper;
+        }
+
         #endregion
         #region Properties
         public LogData LogData { get; set; }
 
         #endregion
         #region Method
+        public List<RecruitEmployeeUndeclaredPositionDto> GetAll(int employeeCode)
+        {
+            var entities = _unitOfWork.Repository<RecRecruitEmployeeUndeclaredPosition>().GetAllQueryable()
+                .Include(p => p.PositionCodeNavigation)
+                .Where(p => p.RecruitEmployeeCode == employeeCode).ToList();
+            var items = _mapper.Map<List<RecRecruitEmployeeUndeclaredPosition>, List<RecruitEmployeeUndeclaredPositionDto>>(entities);
+            items.ForEach(item => item.PositionName = entities.Where(p => p.RecruitEmployeeUndeclaredPositionCode == item.RecruitEmployeeUndeclaredPositionCode)
+                .Select(p => AppConfiguration.CurrentLanguage == Languages.Arabic ? p.PositionCodeNavigation?.Arabic_Name : p.PositionCodeNavigation?.Name).FirstOrDefault());
+            return items;
+        }
+
+        /// <summary>
+        /// The open jobs that are not published online, each marked when the candidate has already declared
+        /// interest in its position.
+        /// </summary>
+        public List<JobDto> GetNotOnlineJobsByRecruitEmployee(int recruitEmployeeCode)
+        {
+            var declared = _unitOfWork.Repository<RecRecruitEmployeeUndeclaredPosition>().GetAllQueryable()
+                .Where(p => p.RecruitEmployeeCode == recruitEmployeeCode).Select(p => p.PositionCode).ToList();
+            return _unitOfWork.Repository<RecRecruitJob>().GetAllQueryable()
+                .Where(p => p.Status == 1 && !p.OnlineStatus)
+                .Select(p => new JobDto
+                {
+                    RecruitJobCode = p.RecruitJobCode,
+                    PositionCode = p.PositionCode,
+                    PositionName = AppConfiguration.CurrentLanguage == Languages.Arabic ? p.PositionCodeNavigation.Arabic_Name : p.PositionCodeNavigation.Name,
+                    IsSelected = declared.Contains(p.PositionCode)
+                }).ToList();
+        }
+
 
         public RecruitEmployeeUndeclaredPositionDto GetById(int id)
         {

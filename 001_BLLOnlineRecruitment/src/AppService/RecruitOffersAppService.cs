@@ -21,6 +21,12 @@ public class RecruitOffersAppService : IRecruitOffersAppService, ILogData
 {
     private readonly IUnitOfWork _unitOfWork;
     private readonly IMapper _mapper;
+
+    public RecruitOffersAppService(IUnitOfWork unitOfWork, IMapper mapper)
+    {
+        _unitOfWork = unitOfWork;
+        _mapper = mapper;
+    }
     public LogData LogData { get; set; }
     public List<JobOfferDto> GetOnlineJobOffer(int recruitJobCode, int foreignerUserCode)
     {

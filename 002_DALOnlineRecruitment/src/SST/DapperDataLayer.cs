@@ -9,7 +9,7 @@ namespace SST.Dapper;
 /// <summary>
 /// Runs a query with Dapper on a new connection to the given database (SQLite under the stand-in).
 /// </summary>
-public static class DapperDataLayer
+public class DapperDataLayer
 {
     public static IEnumerable<T> Query<T>(string connectionString, string sql, Dictionary<string, object> parameters = null)
     {

@@ -1,4 +1,6 @@
-namespace SharedKernel.Global;
+using SharedKernel.Global;
+
+namespace DAL.OnlineRecruitment.ApplicationContext;
 
 /// <summary>
 /// The connection state of the current request, set by Startup's middleware from the settings and the

@@ -1,0 +1,6 @@
+namespace Models.OnlineRecruitment;
+
+public class ApplyFlutterJobResponseDto
+{
+    public int Status { get; set; }
+}

@@ -1,0 +1,10 @@
+namespace Models.OnlineRecruitment;
+
+public class AtsResultDto
+{
+    public double MatchjobPercentage { get; set; }
+
+    public string SmurmyCV { get; set; }
+
+    public byte AiApprovalStatus { get; set; }
+}

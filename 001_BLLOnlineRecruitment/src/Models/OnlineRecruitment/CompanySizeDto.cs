@@ -1,0 +1,8 @@
+namespace Models.OnlineRecruitment;
+
+public class CompanySizeDto
+{
+    public int CompanySizeCode { get; set; }
+
+    public string FromToDesc { get; set; }
+}

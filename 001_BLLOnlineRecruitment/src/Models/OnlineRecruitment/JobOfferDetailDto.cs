@@ -1,0 +1,27 @@
+namespace Models.OnlineRecruitment;
+
+/// <summary>
+/// RecJobOfferDetail as the API sends and takes it.
+/// </summary>
+public class JobOfferDetailDto
+{
+    public int? JobOfferDetailCode { get; set; }
+
+    public int JobOfferCode { get; set; }
+
+    public int JobOfferParameterCode { get; set; }
+
+    public string ParameterValue { get; set; }
+
+    public string ParameterValue2 { get; set; }
+
+    public string ParameterValueEn { get; set; }
+
+    public int OrderNo { get; set; }
+
+    public byte ParameterType { get; set; }
+
+    public string ParameterName { get; set; }
+
+    public string ParameterNameAr { get; set; }
+}

@@ -1,0 +1,25 @@
+namespace Models.OnlineRecruitment;
+
+/// <summary>
+/// RecRecruitEmployeeTraining as the API sends and takes it.
+/// </summary>
+public class RecruitEmployeeTrainingDto
+{
+    public int? RecruitEmployeeTrainingCode { get; set; }
+
+    public int RecruitEmployeeCode { get; set; }
+
+    public string TrainingCompanyName { get; set; }
+
+    public string TrainingAddress { get; set; }
+
+    public DateTime FromDate { get; set; }
+
+    public DateTime ToDate { get; set; }
+
+    public int? TrainingHours { get; set; }
+
+    public string CertificateFilePath { get; set; }
+
+    public byte[] File { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace SharedKernel.BLL.Helper;
+
+public enum CalendarLanguage
+{
+    Arabic = 1,
+    English = 2
+}
