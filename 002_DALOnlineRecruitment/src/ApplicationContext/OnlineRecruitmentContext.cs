@@ -47,7 +47,11 @@ public class OnlineRecruitmentContext(DbContextOptions<OnlineRecruitmentContext>
         modelBuilder.Entity<ConfigParameter>(b => b.HasKey(e => e.ConfigKey));
         modelBuilder.Entity<ConfigParameter>().ToTable("ConfigParameter", t => t.ExcludeFromMigrations());
 
-        modelBuilder.Entity<ForeignerUser>(b => b.HasKey(e => e.ForeignerUserCode));
+        modelBuilder.Entity<ForeignerUser>(b =>
+        {
+            b.HasKey(e => e.ForeignerUserCode);
+            b.ToTable("ForeignerUser");
+        });
         modelBuilder.Entity<ForeignerAuditAction>(b =>
         {
             b.HasKey(e => e.AuditId);

@@ -23,6 +23,7 @@ public static class ConnectionStringData
     {
         if (IsSqlite)
         {
+            Directory.CreateDirectory(DataFolder ?? ".");
             return new SqliteConnectionStringBuilder { DataSource = Path.Combine(DataFolder ?? "", database + ".db") }.ToString();
         }
 

@@ -24,6 +24,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading.Tasks;
 using Models.OnlineRecruitment.Resource;
 
 namespace API.OnlineRecruitment
@@ -60,6 +61,11 @@ namespace API.OnlineRecruitment
             ConnectionManager.dbName = Configuration.GetValue<string>("ConnectionData:Database");
             ConnectionManager.logDbName = Configuration.GetValue<string>("ConnectionData:DatabaseLog");
             ConnectionManager.OpenAIApiKey = Configuration.GetValue<string>("OpenAI:ApiKey");
+            ConnectionStringData.Provider = Configuration.GetValue<string>("ConnectionData:Provider");
+            ConnectionStringData.DataFolder = Configuration.GetValue<string>("ConnectionData:DataFolder");
+            TokenData.secret = Configuration.GetValue<string>("Token:Secret");
+            TokenData.issuer = Configuration.GetValue<string>("Token:Issuer");
+            TokenData.audience = Configuration.GetValue<string>("Token:Audience");
 
             ConnectionManager.SetAppConnectionString();
 
@@ -69,6 +75,12 @@ namespace API.OnlineRecruitment
 
             services.AddFluentValidation(fv => fv.RegisterValidatorsFromAssemblies(AppDomain.CurrentDomain.GetAssemblies()));
 
+            if (ConnectionStringData.IsSqlite)
+            {
+                services.AddDbContext<OnlineRecruitmentContext>(options => options.UseSqlite(
+                    ConnectionStringData.GetConnectionString(null, ServerName, Database)).AddInterceptors(new SqliteFunctions()), ServiceLifetime.Transient, ServiceLifetime.Scoped);
+            }
+            else
             services.AddDbContext<OnlineRecruitmentContext>(options => options.UseSqlServer(
                 ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.OnlineRecruitment")), ServiceLifetime.Transient, ServiceLifetime.Scoped);
 
@@ -146,93 +158,7 @@ namespace API.OnlineRecruitment
                 c.RoutePrefix = "swagger";
             });
 
-            app.Use(async (context, next) =>
-            {
-                string culture = string.Empty;
-                if (context.Request.Headers.TryGetValue("Culture", out var ct))
-                {
-                    culture = ct.FirstOrDefault();
-                }
-
-                if (!string.IsNullOrWhiteSpace(culture))
-                {
-                    CultureInfo cultureInfo = new CultureInfo("en-US");
-                    if (culture.ToLower() == "ar")
-                    {
-                        cultureInfo = new CultureInfo("ar-EG");
-                    }
-                    CultureInfo.CurrentCulture = cultureInfo;
-                    CultureInfo.CurrentUICulture = cultureInfo;
-                }
-
-                string dbServer = string.Empty;
-                if (context.Request.Headers.TryGetValue("dbServer", out var ds))
-                {
-                    dbServer = ds.FirstOrDefault();
-                }
-                ConnectionManager.dbServer = !string.IsNullOrWhiteSpace(dbServer) ? dbServer : Configuration.GetValue<string>("ConnectionData:ServerName");
-
-                string dbName = string.Empty;
-                if (context.Request.Headers.TryGetValue("dbName", out var diName))
-                {
-                    dbName = diName.FirstOrDefault();
-                }
-                ConnectionManager.dbName = !string.IsNullOrWhiteSpace(dbName) ? dbName : Configuration.GetValue<string>("ConnectionData:Database");
-
-
-                int clientCode = 0;
-                if (context.Request.Headers.TryGetValue("ClientCode", out var cc))
-                {
-                    clientCode = Convert.ToInt32(cc.FirstOrDefault());
-                }
-                ConnectionManager.ClientCode = clientCode;
-
-                int actionBy = 0;
-                if (context.Request.Headers.TryGetValue("actionBy", out var ab))
-                {
-                    actionBy = Convert.ToInt32(ab.FirstOrDefault());
-                }
-                ConnectionManager.ActionBy = actionBy;
-
-                int branchCode = 0;
-                if (context.Request.Headers.TryGetValue("BranchId", out var branchId))
-                {
-                    branchCode = int.Parse(BLL.OnlineRecruitment.Helper.EncryptionManagerNew.Decrypt(Convert.ToString(branchId.FirstOrDefault())));
-                }
-                ConnectionManager.BranchId = branchCode;
-
-                string logDbName = string.Empty;
-                if (context.Request.Headers.TryGetValue("logDbName", out var lodgname))
-                {
-                    logDbName = lodgname.FirstOrDefault();
-                }
-                ConnectionManager.logDbName = !string.IsNullOrWhiteSpace(logDbName) ? logDbName : Configuration.GetValue<string>("ConnectionData:DatabaseLog");
-
-                AppConfiguration.ErpPhysicalPath = Configuration.GetValue<string>("ConnectionData:ErpPhysicalPath");
-                AppConfiguration.ErpPublishURL = Configuration.GetValue<string>("ConnectionData:ErpPublishURL").Trim();
-
-                string dbClientServer = Configuration.GetValue<string>("ConnectionData:dbClientServer");
-                ConnectionManager.dbClientServer = !string.IsNullOrWhiteSpace(dbClientServer) ? dbClientServer : dbServer;
-
-                ConnectionManager.SetAppConnectionString();
-
-                try
-                {
-                    using (var serviceScope = app.ApplicationServices.CreateScope())
-                    {
-                        var dbContext = serviceScope.ServiceProvider.GetRequiredService<OnlineRecruitmentContext>();
-                        await dbContext.Database.MigrateAsync();
-                    }
-                }
-                catch (Exception)
-                {
-
-                    throw;
-                }
-
-
-                await next.Invoke();
-            });
+            app.Use(ReadRequestHeaders);
 
             app.Use(async (context, next) =>
             {
@@ -259,6 +185,103 @@ namespace API.OnlineRecruitment
             {
                 endpoints.MapControllers();
             });
+        }
+
+        /// <summary>
+        /// Sets the request's culture and connection state from its headers (or the settings), then brings
+        /// the database up to date.
+        /// </summary>
+        public async Task ReadRequestHeaders(HttpContext context, Func<Task> next)
+        {
+            string culture = string.Empty;
+            if (context.Request.Headers.TryGetValue("Culture", out var ct))
+            {
+                culture = ct.FirstOrDefault();
+            }
+
+            if (!string.IsNullOrWhiteSpace(culture))
+            {
+                CultureInfo cultureInfo = new CultureInfo("en-US");
+                if (culture.ToLower() == "ar")
+                {
+                    cultureInfo = new CultureInfo("ar-EG");
+                }
+                CultureInfo.CurrentCulture = cultureInfo;
+                CultureInfo.CurrentUICulture = cultureInfo;
+            }
+
+            string dbServer = string.Empty;
+            if (context.Request.Headers.TryGetValue("dbServer", out var ds))
+            {
+                dbServer = ds.FirstOrDefault();
+            }
+            ConnectionManager.dbServer = !string.IsNullOrWhiteSpace(dbServer) ? dbServer : Configuration.GetValue<string>("ConnectionData:ServerName");
+
+            string dbName = string.Empty;
+            if (context.Request.Headers.TryGetValue("dbName", out var diName))
+            {
+                dbName = diName.FirstOrDefault();
+            }
+            ConnectionManager.dbName = !string.IsNullOrWhiteSpace(dbName) ? dbName : Configuration.GetValue<string>("ConnectionData:Database");
+
+
+            int clientCode = 0;
+            if (context.Request.Headers.TryGetValue("ClientCode", out var cc))
+            {
+                clientCode = Convert.ToInt32(cc.FirstOrDefault());
+            }
+            ConnectionManager.ClientCode = clientCode;
+
+            int actionBy = 0;
+            if (context.Request.Headers.TryGetValue("actionBy", out var ab))
+            {
+                actionBy = Convert.ToInt32(ab.FirstOrDefault());
+            }
+            ConnectionManager.ActionBy = actionBy;
+
+            int branchCode = 0;
+            if (context.Request.Headers.TryGetValue("BranchId", out var branchId))
+            {
+                branchCode = int.Parse(BLL.OnlineRecruitment.Helper.EncryptionManagerNew.Decrypt(Convert.ToString(branchId.FirstOrDefault())));
+            }
+            ConnectionManager.BranchId = branchCode;
+
+            string logDbName = string.Empty;
+            if (context.Request.Headers.TryGetValue("logDbName", out var lodgname))
+            {
+                logDbName = lodgname.FirstOrDefault();
+            }
+            ConnectionManager.logDbName = !string.IsNullOrWhiteSpace(logDbName) ? logDbName : Configuration.GetValue<string>("ConnectionData:DatabaseLog");
+
+            AppConfiguration.ErpPhysicalPath = Configuration.GetValue<string>("ConnectionData:ErpPhysicalPath");
+            AppConfiguration.ErpPublishURL = Configuration.GetValue<string>("ConnectionData:ErpPublishURL").Trim();
+
+            string dbClientServer = Configuration.GetValue<string>("ConnectionData:dbClientServer");
+            ConnectionManager.dbClientServer = !string.IsNullOrWhiteSpace(dbClientServer) ? dbClientServer : dbServer;
+
+            ConnectionManager.SetAppConnectionString();
+
+            try
+            {
+                using (var serviceScope = context.RequestServices.CreateScope())
+                {
+                    var dbContext = serviceScope.ServiceProvider.GetRequiredService<OnlineRecruitmentContext>();
+                    if (ConnectionStringData.IsSqlite)
+                    {
+                        SqliteStandIn.EnsureCreated(dbContext);
+                    }
+                    else
+                    await dbContext.Database.MigrateAsync();
+                }
+            }
+            catch (Exception)
+            {
+
+                throw;
+            }
+
+
+            await next.Invoke();
         }
 
         private static void AddValidator(IServiceCollection services)
