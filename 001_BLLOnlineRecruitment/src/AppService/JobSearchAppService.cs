@@ -89,7 +89,7 @@ public class JobSearchAppService(IUnitOfWork unitOfWork, IMapper mapper) : Commo
 
     public RecruitJobDto GetJobDetails(int id)
     {
-        return _unitOfWork.Repository<RecRecruitJob>().GetAllQueryable().Include(p => p.WorkSiteCodeNavigation).ThenInclude(p => p.CountryCodeNavigation)
+        var job = _unitOfWork.Repository<RecRecruitJob>().GetAllQueryable().Include(p => p.WorkSiteCodeNavigation).ThenInclude(p => p.CountryCodeNavigation)
             .Include(p => p.RecRecruitJobNationalities).Include(p => p.RecRecruitJobEducations).Include(x => x.RecRecruitJobCountries)
             .Where(p => p.RecruitJobCode == id).Select(p => new RecruitJobDto
             {
@@ -119,16 +119,22 @@ public class JobSearchAppService(IUnitOfWork unitOfWork, IMapper mapper) : Commo
                 RecruitJobCountries = p.RecRecruitJobCountries.Select(x => new RecruitJobCountryDto
                 {
                     CountryName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? x.CountryCodeNavigation.Arabic_Name : x.CountryCodeNavigation.Name,
-                }).Distinct().ToList(),
+                }).ToList(),
                 RecruitJobEducations = p.RecRecruitJobEducations.Select(x => new RecruitJobEducationDto
                 {
                     EducationStatusName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? x.EducationStatusCodeNavigation.Arabic_Name : x.EducationStatusCodeNavigation.Name,
-                }).Distinct().ToList(),
+                }).ToList(),
                 RecruitJobNationalities = p.RecRecruitJobNationalities.Select(x => new RecruitJobNationalityDto
                 {
                     NationalityName = ApplicationContext.AppConfiguration.CurrentLanguage == Languages.Arabic ? x.NationalityCodeNavigation.Arabic_Name : x.NationalityCodeNavigation.Name,
-                }).Distinct().ToList(),
+                }).ToList(),
             }).FirstOrDefault() ?? throw new CustomException(Resource.CommonRes.MsgNoData);
+
+        // The lists are made distinct here, after the query: SQLite cannot run DISTINCT inside them.
+        job.RecruitJobCountries = job.RecruitJobCountries.DistinctBy(x => x.CountryName).ToList();
+        job.RecruitJobEducations = job.RecruitJobEducations.DistinctBy(x => x.EducationStatusName).ToList();
+        job.RecruitJobNationalities = job.RecruitJobNationalities.DistinctBy(x => x.NationalityName).ToList();
+        return job;
     }
 
     public List<RecruitJobOnlineColumnDto> GetRecruitJobOnlineColumns(int recruitJobCode)

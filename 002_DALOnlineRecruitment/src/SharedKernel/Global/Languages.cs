@@ -1,7 +1,10 @@
 namespace SharedKernel.Global;
 
+/// <summary>
+/// The ERP's languages; their numbers are the language ids its SQL takes (1 is Arabic).
+/// </summary>
 public enum Languages
 {
-    English = 1,
-    Arabic = 2
+    Arabic = 1,
+    English = 2
 }
