@@ -21,9 +21,9 @@ public sealed class ApiHost : IDisposable
 
     public HttpClient Client { get; }
 
-    public ApiHost()
+    public ApiHost(params string[] settings)
     {
-        _app = ApiTestHost.Build("--urls", "http://127.0.0.1:0", "--ConnectionData:DataFolder=" + Folder, "--ConnectionData:ErpPhysicalPath=" + Path.Combine(Folder, "Erp"));
+        _app = ApiTestHost.Build(["--urls", "http://127.0.0.1:0", "--ConnectionData:DataFolder=" + Folder, "--ConnectionData:ErpPhysicalPath=" + Path.Combine(Folder, "Erp"), .. settings]);
         _app.StartAsync().GetAwaiter().GetResult();
         var address = _app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
         Client = new HttpClient { BaseAddress = new Uri(address) };

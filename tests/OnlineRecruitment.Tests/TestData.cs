@@ -8,6 +8,7 @@ namespace OnlineRecruitment.Tests;
 public static class TestData
 {
     public const string Jobs = """
+        INSERT INTO MaritalStatus (MaritalCode, Name, Arabic_Name, CreatedBy, CreationDate) VALUES (1, 'Single', 'أعزب', 1, '2026-01-01');
         INSERT INTO Country (CountryCode, Name, Arabic_Name) VALUES (1, 'Egypt', 'مصر'), (2, 'Jordan', 'الأردن');
         INSERT INTO City (CityCode, Name, Arabic_Name, CountryCode) VALUES (1, 'Cairo', 'القاهرة', 1), (2, 'Amman', 'عمان', 2);
         INSERT INTO Nationality (NationalityCode, Name, Arabic_Name) VALUES (1, 'Egyptian', 'مصري'), (2, 'Jordanian', 'أردني');
@@ -26,5 +27,31 @@ public static class TestData
         INSERT INTO Rec_RecruitJobCountry (RecruitJobCode, CountryCode) VALUES (1, 1), (2, 1), (2, 2);
         INSERT INTO Rec_RecruitJobEducations (RecruitJobCode, EducationStatusCode) VALUES (1, 1);
         INSERT INTO Rec_RecruitJobNationalities (RecruitJobCode, NationalityCode) VALUES (1, 1);
+        """;
+
+    /// <summary>
+    /// The settings the profile and apply rules read: every profile section shown but none required, at
+    /// most three applications, AI matching on, and mails to the given SMTP port.
+    /// </summary>
+    public static string Settings(int smtpPort) => $"""
+        INSERT INTO ConfigParameter (ConfigKey, ConfigValue) VALUES
+          ('RecActivationWithoutSendingEmail', 'true'), ('ResMaximumNumberOfJobsAllowedToApplyFor', '3'),
+          ('Rec_AIRecruitmentTalentMatchingwithOpenAIChatGPT', 'true'), ('KillerQuestion', 'true'), ('AddingJobOfferRequest', 'false'),
+          ('IsIdentityNumberRequired', 'true'), ('ShowIdentityNumber', 'true'), ('IsGenderRequired', 'true'), ('ShowGender', 'true'),
+          ('IsMaritalStatusRequired', 'true'), ('ShowMaritalStatus', 'true'), ('REDisplayMilitaryStatus', 'false'),
+          ('RecContactInformationRequired', 'false'), ('RecContactInformationDisplay', 'true'),
+          ('RecPreviousExperienceRequired', 'false'), ('RecPreviousExperienceDisplay', 'true'),
+          ('RecQualificationsInformationRequired', 'false'), ('RecQualificationsInformationDisplay', 'true'),
+          ('RecSkillsInformationRequired', 'false'), ('RecSkillsInformationDisplay', 'true'),
+          ('RecTrainingInformationRequired', 'false'), ('RecTrainingInformationDisplay', 'true'),
+          ('RecCertificatesInformationRequired', 'false'), ('RecCertificatesInformationDisplay', 'true'),
+          ('MailServer', '127.0.0.1'), ('MailPort', '{smtpPort}'), ('MailFrom', 'recruitment@example.com');
+        INSERT INTO EmailTemplate (Name, Arabic_Name, EmailTemplateTypeCode, Subject, Body, IsDefault) VALUES
+          ('Applied', 'تقديم', 343, 'Application received', 'We received your application.', 1),
+          ('Evaluate', 'تقييم', 344, 'New application', 'New application from @Model.CandidateName for @Model.RecruitmentJobNameEn on @Model.DateApply', 1),
+          ('Declined', 'رفض', 345, 'Application declined', 'Sorry @Model.CandidateName.', 1),
+          ('Finished', 'اكتمال', 346, 'Application complete', 'Your answers were received.', 1),
+          ('Evaluate answers', 'تقييم', 347, 'Answers to evaluate', 'Answers from @Model.CandidateName', 1);
+        INSERT INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email) VALUES (1, 'Hana HR', 'هناء', 'hr@example.com');
         """;
 }

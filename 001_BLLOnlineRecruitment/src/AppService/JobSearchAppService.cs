@@ -702,13 +702,13 @@ public class JobSearchAppService(IUnitOfWork unitOfWork, IMapper mapper) : Commo
             {
                 Authorization = new AuthenticationHeaderValue(
                     "Bearer",
-                    "YOUR_OPENAI_API_KEY"
+                    ApplicationContext.ConnectionManager.OpenAIApiKey
                 )
             }
         };
 
         var response = await httpClient.PostAsJsonAsync(
-            "https://api.openai.com/v1/chat/completions",
+            ApplicationContext.ConnectionManager.OpenAIChatCompletionsUrl,
             requestBody
         );
 

@@ -24,6 +24,8 @@ public static class ConnectionManager
 
     public static string OpenAIApiKey { get; set; }
 
+    public static string OpenAIChatCompletionsUrl { get; set; }
+
     public static BranchData Branch { get; private set; }
 
     public static string BranchConnectionString { get; private set; }

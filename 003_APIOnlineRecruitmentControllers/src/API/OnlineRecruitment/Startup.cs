@@ -61,6 +61,7 @@ namespace API.OnlineRecruitment
             ConnectionManager.dbName = Configuration.GetValue<string>("ConnectionData:Database");
             ConnectionManager.logDbName = Configuration.GetValue<string>("ConnectionData:DatabaseLog");
             ConnectionManager.OpenAIApiKey = Configuration.GetValue<string>("OpenAI:ApiKey");
+            ConnectionManager.OpenAIChatCompletionsUrl = Configuration.GetValue<string>("OpenAI:ChatCompletionsUrl", "https://api.openai.com/v1/chat/completions");
             ConnectionStringData.Provider = Configuration.GetValue<string>("ConnectionData:Provider");
             ConnectionStringData.DataFolder = Configuration.GetValue<string>("ConnectionData:DataFolder");
             TokenData.secret = Configuration.GetValue<string>("Token:Secret");
@@ -78,7 +79,8 @@ namespace API.OnlineRecruitment
             if (ConnectionStringData.IsSqlite)
             {
                 services.AddDbContext<OnlineRecruitmentContext>(options => options.UseSqlite(
-                    ConnectionStringData.GetConnectionString(null, ServerName, Database)).AddInterceptors(new SqliteFunctions()), ServiceLifetime.Transient, ServiceLifetime.Scoped);
+                    ConnectionStringData.GetConnectionString(null, ServerName, Database)).AddInterceptors(new SqliteFunctions())
+                    .ConfigureWarnings(w => w.Ignore(Microsoft.EntityFrameworkCore.Diagnostics.RelationalEventId.AmbientTransactionWarning)), ServiceLifetime.Transient, ServiceLifetime.Scoped);
             }
             else
             services.AddDbContext<OnlineRecruitmentContext>(options => options.UseSqlServer(
