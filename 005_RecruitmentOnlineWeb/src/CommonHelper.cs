@@ -1,7 +1,6 @@
 using BLL.Base;
 using BLL.Common;
 using BLL.Logging;
-using BLL.Recruitment;
 using Models.Base;
 using Models.Base.Resources;
 using Models.Common;
@@ -10,7 +9,6 @@ using Models.Common.Resources;
 using Models.Logging;
 using Models.Recruitment;
 
-using Models.WorkFlow;
 
 using System;
 using System.Collections.Generic;

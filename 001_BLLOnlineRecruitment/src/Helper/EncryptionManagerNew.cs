@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -6,7 +8,7 @@ namespace BLL.OnlineRecruitment.Helper;
 /// <summary>
 /// Reversible encryption of passwords, codes in links and the BranchId header: AES with a key and IV
 /// derived from the pass phrase, so that the same text always gives the same URL-safe Base64 cipher.
-/// The web site encrypts with a class of the same name and must stay in step with this one.
+/// The web site compiles this file too (its BLL.Base.EncryptionManagerNew hands on to it), so both agree.
 /// </summary>
 public static class EncryptionManagerNew
 {
@@ -58,10 +60,19 @@ internal static class Crypto
 
     private static Aes Create(string passPhrase)
     {
-        var material = Rfc2898DeriveBytes.Pbkdf2(passPhrase, Encoding.UTF8.GetBytes(passPhrase.Length.ToString("D8")), 1000, HashAlgorithmName.SHA256, 48);
+        var salt = Encoding.UTF8.GetBytes(passPhrase.Length.ToString("D8"));
+#if NETFRAMEWORK
+        byte[] material;
+        using (var kdf = new Rfc2898DeriveBytes(passPhrase, salt, 1000, HashAlgorithmName.SHA256))
+        {
+            material = kdf.GetBytes(48);
+        }
+#else
+        var material = Rfc2898DeriveBytes.Pbkdf2(passPhrase, salt, 1000, HashAlgorithmName.SHA256, 48);
+#endif
         var aes = Aes.Create();
-        aes.Key = material[..32];
-        aes.IV = material[32..];
+        aes.Key = material.Take(32).ToArray();
+        aes.IV = material.Skip(32).ToArray();
         return aes;
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using BLL.OnlineRecruitment.Helper;
 
 namespace SST.Encryption;

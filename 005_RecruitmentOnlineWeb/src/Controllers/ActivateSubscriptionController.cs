@@ -1,16 +1,10 @@
 using BLL.Base;
 using BLL.Common;
-using BLL.DALTATOWebClients;
 using Models.Base;
-using Models.Base.Opration;
 using Models.Base.Resources;
 using Models.Common;
-using Models.Common.ApiResponse;
-using Models.WorkFlow;
 using RecruitmentOnlineWeb.IntegrationsManager.Dto;
 using RecruitmentOnlineWeb.ApiIntegration.IServices;
-using RecruitmentOnlineWeb.AppSpecs;
-using RecruitmentOnlineWeb.AppSpecs.ViewModels;
 using RecruitmentOnlineWeb.Helper;
 using System;
 using System.Threading.Tasks;

@@ -4,11 +4,8 @@ using BLL.Logging;
 using Models.Base.Resources;
 using Models.Common;
 using Models.Common.Resources;
-using Recruitment.DAL.Infrastructure;
 using RecruitmentOnlineWeb.ApiIntegration.IServices;
 using RecruitmentOnlineWeb.IntegrationsManager.Dto;
-using RecruitmentOnlineWeb.Models;
-using SharedKernel.ConstantsEnums;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -19,7 +16,6 @@ using System.Threading.Tasks;
 using System.Web.Configuration;
 using System.Web.Mvc;
 using System.Web.UI;
-using Utility;
 using SystemModules = Models.Base.SystemModules;
 
 namespace RecruitmentOnlineWeb.Controllers

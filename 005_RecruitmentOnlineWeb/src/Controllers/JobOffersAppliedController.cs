@@ -1,11 +1,9 @@
 using BLL.Base;
-using BLL.Recruitment;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
 using Models.Base;
 using Models.Base.Resources;
 using Models.Recruitment;
-using Models.Security;
 using RecruitmentOnlineWeb.ApiIntegration.IServices;
 using RecruitmentOnlineWeb.IntegrationsManager.Dto;
 using System;

@@ -1,5 +1,4 @@
 using RecruitmentOnlineWeb.ApiIntegration.IServices;
-using RecruitmentOnlineWeb.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System;
@@ -10,11 +9,9 @@ using System.Web;
 using System.Web.Mvc;
 using Kendo.Mvc.UI;
 using BLL.Base;
-using BLL.Recruitment;
 using Models.Recruitment;
 using Kendo.Mvc.Extensions;
 using static BLL.Base.LogInterface;
-using Models.WorkFlow;
 using Models.Common;
 using System.Collections.Generic;
 using Models.Base;
@@ -22,9 +19,6 @@ using Models.Base.Resources;
 using System.Threading;
 using System.Linq;
 using BLL.Common;
-using RecruitmentOnlineWeb.ApiIntegration.ApiMethods;
-using DALTATOWebClients;
-using DALTATOWebClients.Helpers;
 using System.Resources;
 
 namespace RecruitmentOnlineWeb.Controllers

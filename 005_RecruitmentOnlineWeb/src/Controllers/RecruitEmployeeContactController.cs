@@ -2,7 +2,6 @@ using Models.Base.Resources;
 using Models.Recruitment;
 using RecruitmentOnlineWeb.ApiIntegration.IServices;
 using RecruitmentOnlineWeb.IntegrationsManager.Dto;
-using RecruitmentOnlineWeb.Models;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

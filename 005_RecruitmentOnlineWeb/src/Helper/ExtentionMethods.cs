@@ -1,13 +1,10 @@
 using BLL.Base;
 using Models.Base;
-using Models.Base.Opration;
 using Models.Base.Resources;
 using Models.BasicData;
 using Models.Common;
 using Models.DALTATOWebClients;
 using RazorEngine;
-using RazorEngine.Configuration;
-using RazorEngine.Templating;
 using System;
 using System.Collections.Generic;
 using System.Data;

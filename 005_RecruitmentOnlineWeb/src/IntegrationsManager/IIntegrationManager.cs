@@ -1,4 +1,3 @@
-using RecruitmentOnlineWeb.IntegrationsManager.Core;
 using RecruitmentOnlineWeb.IntegrationsManager.Dto;
 using System;
 using System.Collections.Generic;

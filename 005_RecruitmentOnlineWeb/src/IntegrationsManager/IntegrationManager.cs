@@ -14,7 +14,6 @@ using BLL.Logging;
 using Models.Common;
 using BLL.Base;
 using Models.Base.Resources;
-using Models.Common.ErrorsModels;
 using Newtonsoft.Json;
 using RecruitmentOnlineWeb.IntegrationsManager.Dto;
 

@@ -5,7 +5,6 @@ using Models.Recruitment;
 using RecruitmentOnlineWeb.IntegrationsManager;
 using RecruitmentOnlineWeb.IntegrationsManager.Dto;
 using System.Threading.Tasks;
-using RecruitmentOnlineWeb.Models;
 
 namespace RecruitmentOnlineWeb.ApiIntegration.IServices
 {

@@ -3,7 +3,6 @@ using RecruitmentOnlineWeb.IntegrationsManager;
 using RecruitmentOnlineWeb.IntegrationsManager.Dto;
 using Models.Common;
 using Models.Recruitment;
-using RecruitmentOnlineWeb.Models;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

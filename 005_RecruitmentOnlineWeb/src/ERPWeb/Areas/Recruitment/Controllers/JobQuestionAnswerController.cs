@@ -1,7 +1,6 @@
 using Models.Base;
 using Models.Base.Resources;
 using Models.Recruitment;
-using NotificationServiceWeb.App_Start;
 using RecruitmentOnlineWeb;
 using RecruitmentOnlineWeb.ApiIntegration.IServices;
 using RecruitmentOnlineWeb.Controllers;

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace Models.Recruitment
+{
+    /// <summary>
+    /// What the API sends and takes for this model (JSON).
+    /// </summary>
+    public class JobModel
+    {
+        public int RecruitJobCode { get; set; }
+
+        public string PositionCode { get; set; }
+
+        public string PositionName { get; set; }
+
+        public bool IsSelected { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+
+namespace Models.Recruitment
+{
+    /// <summary>
+    /// What the API sends and takes for this model (JSON).
+    /// </summary>
+    public class JobOfferDetailModel
+    {
+        public int? JobOfferDetailCode { get; set; }
+
+        public int JobOfferCode { get; set; }
+
+        public int JobOfferParameterCode { get; set; }
+
+        public string ParameterValue { get; set; }
+
+        public string ParameterValue2 { get; set; }
+
+        public string ParameterValueEn { get; set; }
+
+        public int OrderNo { get; set; }
+
+        public byte ParameterType { get; set; }
+
+        public string ParameterName { get; set; }
+
+        public string ParameterNameAr { get; set; }
+    }
+}
