@@ -13,7 +13,9 @@ namespace RecruitmentOnlineWeb
         public static void RegisterRoutes(RouteCollection routes)
         {
             routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
-            routes.MapRoute("Recruitment", "Recruitment/{controller}/{action}/{id}", new { action = "Index", id = UrlParameter.Optional }, new[] { "ERPWeb.Areas.Recruitment.Controllers" });
+            var recruitment = routes.MapRoute("Recruitment", "Recruitment/{controller}/{action}/{id}", new { action = "Index", id = UrlParameter.Optional }, new[] { "ERPWeb.Areas.Recruitment.Controllers" });
+            recruitment.DataTokens["area"] = "Recruitment";
+            recruitment.DataTokens["UseNamespaceFallback"] = false;
             routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Home", action = "Index", id = UrlParameter.Optional }, new[] { "RecruitmentOnlineWeb.Controllers" });
         }
     }

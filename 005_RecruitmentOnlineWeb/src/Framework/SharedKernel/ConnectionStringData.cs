@@ -35,7 +35,9 @@ namespace SharedKernel
         {
             if (IsSqlite)
             {
-                return "Data Source=" + Path.Combine(DataFolder, database + ".db");
+                // The API opens these files in WAL mode, which Mono's provider would switch back on open; and its
+                // enlistment in an ambient transaction fails once the connection is closed, so it stays out of them.
+                return "Data Source=" + Path.Combine(DataFolder, database + ".db") + ";Journal Mode=Wal;Enlist=N";
             }
 
             var parts = (credentials ?? "").Split(';');

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="RecruitmentOnlineWeb.MvcApplication" Language="C#" %>

@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Hosting;
+using Models.Base;
+
+namespace RecruitmentOnlineWeb.Tests
+{
+    /// <summary>
+    /// The web site hosted in this process, in its own application domain as ASP.NET hosts it, with the
+    /// licence entries that a test grants. Requests keep the session cookie between them.
+    /// </summary>
+    public class SiteHost : MarshalByRefObject
+    {
+        private string _cookie;
+
+        public static SiteHost Create(string siteFolder)
+        {
+            File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(siteFolder, "bin", Path.GetFileName(typeof(SiteHost).Assembly.Location)), true);
+            return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", siteFolder);
+        }
+
+        public override object InitializeLifetimeService() => null;
+
+        public void License(SystemModules module) => new AppSettings().ModulesLicenses[module] = true;
+
+        /// <summary>
+        /// Runs a GET request through the site; returns the status, the Location header and the body.
+        /// </summary>
+        public string[] Get(string page, string query = "")
+        {
+            using (var writer = new StringWriter())
+            {
+                var request = new Request(page.TrimStart('/'), query, writer, _cookie);
+                HttpRuntime.ProcessRequest(request);
+                _cookie = request.SessionCookie ?? _cookie;
+                return new[] { request.Status.ToString(), request.Location, writer.ToString() };
+            }
+        }
+
+        private class Request : SimpleWorkerRequest
+        {
+            private readonly string _cookie;
+
+            public Request(string page, string query, TextWriter output, string cookie) : base(page, query, output)
+            {
+                _cookie = cookie;
+            }
+
+            public int Status { get; private set; } = 200;
+
+            public string Location { get; private set; }
+
+            public string SessionCookie { get; private set; }
+
+            public override string GetKnownRequestHeader(int index) => index == HeaderCookie ? _cookie : base.GetKnownRequestHeader(index);
+
+            public override void SendStatus(int statusCode, string statusDescription)
+            {
+                Status = statusCode;
+                base.SendStatus(statusCode, statusDescription);
+            }
+
+            public override void SendKnownResponseHeader(int index, string value)
+            {
+                if (index == HeaderLocation)
+                {
+                    Location = value;
+                }
+
+                if (index == HeaderSetCookie && value.StartsWith("ASP.NET_SessionId"))
+                {
+                    SessionCookie = value.Split(';')[0];
+                }
+
+                base.SendKnownResponseHeader(index, value);
+            }
+
+            public override void SendUnknownResponseHeader(string name, string value)
+            {
+                if (name == "Set-Cookie" && value.StartsWith("ASP.NET_SessionId"))
+                {
+                    SessionCookie = value.Split(';')[0];
+                }
+
+                base.SendUnknownResponseHeader(name, value);
+            }
+        }
+    }
+}
