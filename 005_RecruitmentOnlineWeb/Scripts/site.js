@@ -18,7 +18,7 @@ function fillTable(table) {
 }
 
 function postForm(form) {
-    fetch(form.action, { method: 'POST', body: new FormData(form), credentials: 'same-origin' })
+    fetch(form.action, { method: 'POST', body: new FormData(form, (window.event && window.event.submitter) || undefined), credentials: 'same-origin' })
         .then(function (r) { return r.json(); })
         .then(function (result) {
             var message = result.message || result.msg || result.Message || (result.success || result.result || result.IsSucceeded ? 'Done' : 'Failed');

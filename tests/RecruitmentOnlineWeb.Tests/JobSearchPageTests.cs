@@ -54,5 +54,28 @@ namespace RecruitmentOnlineWeb.Tests
             Assert.Contains("\"PositionName\":\"Auditor\"", jobs);
             Assert.Contains("\"Total\":2", jobs);
         }
+
+        [Fact]
+        public void A_candidate_signs_in_through_the_site_and_saves_a_profile_through_the_api()
+        {
+            _site.License(SystemModules.Recruitment);
+            _site.License(SystemModules.OnlineRecruitment);
+            _fixture.Execute("OnlineRecruitment", @"
+                DELETE FROM Rec_RecruitEmployee; DELETE FROM ForeignerUser; DELETE FROM ConfigParameter; DELETE FROM MaritalStatus; DELETE FROM Nationality;
+                INSERT INTO MaritalStatus (MaritalCode, Name, Arabic_Name, CreatedBy, CreationDate) VALUES (1, 'Single', 'أعزب', 1, '2026-01-01');
+                INSERT INTO Nationality (NationalityCode, Name, Arabic_Name) VALUES (1, 'Egyptian', 'مصري');
+                INSERT INTO ConfigParameter (ConfigKey, ConfigValue) VALUES ('Rec_ShowTermsAndConditions', 'false'), ('IsIdentityNumberRequired', 'true'), ('ShowIdentityNumber', 'true'),
+                  ('IsGenderRequired', 'true'), ('ShowGender', 'true'), ('IsMaritalStatusRequired', 'true'), ('ShowMaritalStatus', 'true'), ('REDisplayMilitaryStatus', 'false');");
+            _fixture.Execute("OnlineRecruitment", "INSERT INTO ForeignerUser (ForeignerUserCode, UserName, Password, Email, IsActive, Name, Arabic_Name, ApproveTermsAndConditions) VALUES (1, 'amal', @password, 'amal@example.com', 1, 'Amal Saleh', 'أمل', 1)",
+                new System.Collections.Generic.Dictionary<string, object> { { "password", BLL.Base.EncryptionManagerNew.Encrypt("Secret#1") } });
+            _site.Get("JobSearch/Index", "branch=" + _branch);
+
+            Assert.Contains("\"IsSucceeded\":false", _site.Post("ForeignerLogin/Index", "Email=amal%40example.com&Password=wrong")[2]);
+            Assert.Contains("\"IsSucceeded\":true", _site.Post("ForeignerLogin/Index", "Email=amal%40example.com&Password=Secret%231")[2]);
+
+            var page = _site.Get("RecruitEmployee/PersonalData")[2];
+            Assert.Contains("Sign out amal@example.com", page);
+            Assert.Contains("\"IsSuccess\":true", _site.Post("RecruitEmployee/SavePersonalData", "ForeignerUserCode=1&IdentityNumber=123&BirthDate=1990-01-01&GenderCode=1&MaritalCode=1&NationalityCode=1&CountryCode=1&Name=Amal+Saleh&Arabic_Name=x&Email=amal%40example.com")[2]);
+        }
     }
 }

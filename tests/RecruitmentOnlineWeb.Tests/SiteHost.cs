@@ -29,11 +29,18 @@ namespace RecruitmentOnlineWeb.Tests
         /// <summary>
         /// Runs a GET request through the site; returns the status, the Location header and the body.
         /// </summary>
-        public string[] Get(string page, string query = "")
+        public string[] Get(string page, string query = "") => Send(page, query, null);
+
+        /// <summary>
+        /// Runs a POST request of a form (name=value&amp;...) through the site.
+        /// </summary>
+        public string[] Post(string page, string form) => Send(page, "", form);
+
+        private string[] Send(string page, string query, string form)
         {
             using (var writer = new StringWriter())
             {
-                var request = new Request(page.TrimStart('/'), query, writer, _cookie);
+                var request = new Request(page.TrimStart('/'), query, writer, _cookie, form);
                 HttpRuntime.ProcessRequest(request);
                 _cookie = request.SessionCookie ?? _cookie;
                 return new[] { request.Status.ToString(), request.Location, writer.ToString() };
@@ -43,11 +50,19 @@ namespace RecruitmentOnlineWeb.Tests
         private class Request : SimpleWorkerRequest
         {
             private readonly string _cookie;
+            private readonly byte[] _form;
 
-            public Request(string page, string query, TextWriter output, string cookie) : base(page, query, output)
+            public Request(string page, string query, TextWriter output, string cookie, string form) : base(page, query, output)
             {
                 _cookie = cookie;
+                _form = form == null ? null : System.Text.Encoding.UTF8.GetBytes(form);
             }
+
+            public override string GetHttpVerbName() => _form == null ? "GET" : "POST";
+
+            public override byte[] GetPreloadedEntityBody() => _form;
+
+            public override bool IsEntireEntityBodyIsPreloaded() => _form != null;
 
             public int Status { get; private set; } = 200;
 
@@ -55,7 +70,16 @@ namespace RecruitmentOnlineWeb.Tests
 
             public string SessionCookie { get; private set; }
 
-            public override string GetKnownRequestHeader(int index) => index == HeaderCookie ? _cookie : base.GetKnownRequestHeader(index);
+            public override string GetKnownRequestHeader(int index)
+            {
+                switch (index)
+                {
+                    case HeaderCookie: return _cookie;
+                    case HeaderContentType: return _form == null ? null : "application/x-www-form-urlencoded";
+                    case HeaderContentLength: return _form?.Length.ToString();
+                    default: return base.GetKnownRequestHeader(index);
+                }
+            }
 
             public override void SendStatus(int statusCode, string statusDescription)
             {
