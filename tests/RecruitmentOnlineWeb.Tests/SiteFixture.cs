@@ -60,7 +60,7 @@ namespace RecruitmentOnlineWeb.Tests
                         client.GetStringAsync($"http://127.0.0.1:{port}/api/Common/GetCountries").GetAwaiter().GetResult();
                         break;
                     }
-                    catch (HttpRequestException) when (tries < 300)
+                    catch (HttpRequestException) when (tries < 600)
                     {
                         Thread.Sleep(100);
                     }
