@@ -9,12 +9,12 @@ namespace DAL.OnlineRecruitment.ApplicationContext;
 /// </summary>
 public static class SqliteStandIn
 {
-    public static string HostSchemaScript => Path.Combine(AppContext.BaseDirectory, "host-schema.sql");
+    private static readonly Lazy<string> HostSchemaScript = new(() => File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "host-schema.sql")));
 
     public static void EnsureCreated(OnlineRecruitmentContext context)
     {
         context.Database.EnsureCreated();
-        var script = File.ReadAllText(HostSchemaScript);
+        var script = HostSchemaScript.Value;
         foreach (var connectionString in new[] { context.Database.GetConnectionString(), ConnectionManager.BranchConnectionString, ConnectionManager.BranchLogConnectionString }.Distinct())
         {
             using var connection = DapperDataLayer.Open(connectionString);
