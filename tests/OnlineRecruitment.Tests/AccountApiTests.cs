@@ -108,7 +108,7 @@ public class AccountApiTests : IDisposable
         Assert.True((await Json(reset)).GetProperty("success").GetBoolean());
         var mail = Assert.Single(_smtp.Messages);
         Assert.Contains("Dear Amal Saleh, your new password is [", mail);
-        var password = mail.Split('[')[1].Split(']')[0];
+        var password = WebUtility.HtmlDecode(mail.Split('[')[1].Split(']')[0]);
         Assert.Equal(HttpStatusCode.BadRequest, (await Login("amal@example.com", "Secret#1")).StatusCode);
         Assert.Equal(HttpStatusCode.OK, (await Login("amal@example.com", password)).StatusCode);
     }
