@@ -75,6 +75,7 @@ public class AccountApiTests : IDisposable
         await Register("amal@example.com");
 
         Assert.Equal("This e-mail is already registered", (await Json(await Register("amal@example.com"))).GetProperty("title").GetString());
+        Assert.Equal("This e-mail is already registered", (await Json(await Register("AMAL@EXAMPLE.COM"))).GetProperty("title").GetString());
         Assert.Equal("This user name is already registered", (await Json(await Register("amal@other.org", userName: "amal"))).GetProperty("title").GetString());
 
         var invalid = await Register("not-an-email", "");

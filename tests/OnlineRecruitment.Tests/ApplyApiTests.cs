@@ -111,6 +111,9 @@ public class ApplyApiTests : IDisposable
         Assert.Equal((75, (byte)2), await Score("budget, audit and payroll"));
         Assert.Equal((50, (byte)3), await Score("budget and audit"));
         Assert.Equal((25, (byte)4), await Score("budget only"));
+
+        // The stand-in counts "and", which AnalyzeCv drops as a stop word: AI 66.67 and keywords 50 blend 70/30.
+        Assert.Equal(61.67, (await service.AnalyzeCv("budget and payroll", "budget and audit")).MatchjobPercentage);
     }
 
     [Fact]

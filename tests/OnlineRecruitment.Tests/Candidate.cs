@@ -16,7 +16,7 @@ public class Candidate
 
     public int RecruitEmployeeCode { get; private set; }
 
-    public static async Task<Candidate> SignUp(ApiHost api, string email, int countryCode = 1, byte nationalityCode = 1, string cvText = null)
+    public static async Task<Candidate> SignUp(ApiHost api, string email, int countryCode = 1, byte nationalityCode = 1, string cvText = null, string identityCard = null)
     {
         var registered = await (await api.Client.PostAsJsonAsync("api/ForeignerHome/RegisterUser", new { Email = email, Password = "Secret#1", Name = "Amal Saleh", Arabic_Name = "أمل صالح" })).Content.ReadFromJsonAsync<JsonElement>();
         var candidate = new Candidate { ForeignerUserCode = registered.GetProperty("foreignerUserCode").GetInt32() };
@@ -29,6 +29,7 @@ public class Candidate
             candidate.ForeignerUserCode, IdentityNumber = "29001011234567", BirthDate = new DateTime(1990, 1, 1), GenderCode = 1, MaritalCode = 1,
             NationalityCode = nationalityCode, CountryCode = countryCode, Name = "Amal Saleh", Arabic_Name = "أمل صالح", Email = email,
             CVFilePath = cvText == null ? null : "cv.pdf", CvFile = cvText == null ? null : Pdf(cvText),
+            IdentityCardPath = identityCard, IdentityCardFile = identityCard == null ? null : new byte[] { 1, 2, 3 },
         });
         candidate.RecruitEmployeeCode = await saved.Content.ReadFromJsonAsync<int>();
         return candidate;

@@ -77,6 +77,10 @@ public class CvSectionApiTests : IDisposable
 
         edit["identityNumber"] = "";
         Assert.Equal("Identity number is required", (await (await _api.Client.PostAsJsonAsync("api/RecruitEmployee/SavePersonalData", edit)).Content.ReadFromJsonAsync<JsonElement>()).GetProperty("title").GetString());
+
+        // A first profile is saved together with its identity card.
+        var other = await Candidate.SignUp(_api, "omar@example.com", identityCard: "card.png");
+        Assert.Equal("card.png", (await _api.Client.GetFromJsonAsync<JsonElement>($"api/RecruitEmployee/GetRecruitEmployeeByForeignerUser/{other.ForeignerUserCode}")).GetProperty("identityCardPath").GetString());
     }
 
     [Fact]

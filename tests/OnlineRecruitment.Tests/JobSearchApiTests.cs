@@ -45,11 +45,12 @@ public class JobSearchApiTests : IDisposable
     }
 
     [Fact]
-    public async Task Online_jobs_are_filtered_by_publication_category_and_code_with_names_in_the_request_language()
+    public async Task Online_jobs_are_filtered_by_publication_category_code_and_education_with_names_in_the_request_language()
     {
         Assert.Equal([1, 2, 3], Codes(await Post("api/JobSearch/GetOnlineJobs", new { SrchOnlineStatus = true })));
         Assert.Equal([1, 3], Codes(await Post("api/JobSearch/GetOnlineJobs", new { SrchOnlineStatus = true, SrchJobCategoryCodelst = new[] { 1 } })));
         Assert.Equal([2], Codes(await Post("api/JobSearch/GetOnlineJobs", new { SrchOnlineStatus = true, SrchRecruitJobCodelst = new[] { 2, 4 } })));
+        Assert.Equal([1], Codes(await Post("api/JobSearch/GetOnlineJobs", new { SrchOnlineStatus = true, SrchEducationStatusCodelst = new[] { 1, 2 } })));
 
         var arabic = Assert.Single(await Post("api/JobSearch/GetOnlineJobs", new { SrchJobCode = 1 }, "ar"));
         Assert.Equal("محاسب", arabic.GetProperty("positionName").GetString());

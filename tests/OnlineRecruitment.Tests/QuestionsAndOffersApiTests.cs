@@ -56,6 +56,8 @@ public class QuestionsAndOffersApiTests : IDisposable
         Assert.Equal(3, await (await Answer((1, 1, "1", 5), (2, 4, "2", 10), (3, 2, "12", 3))).Content.ReadFromJsonAsync<int>());
         var answers = await _api.Client.GetFromJsonAsync<List<JsonElement>>($"api/JobQuestionAnswer/GetLstRecruitJobAnswer?foreignerUserCode={_candidate.ForeignerUserCode}&recruitJobCode=2");
         Assert.Equal([true, true, false], answers.Select(a => a.GetProperty("isTrue").GetBoolean()));
+        // A wrong answer to the same killer question for another job does not count against this one.
+        _api.Execute("INSERT INTO Rec_RecruitJobAnswer (RecruitJobCode, ForeignerUserCode, QuestionTemplateCode, QuestionAnswer, IsTrue) VALUES (1, @user, 2, '1', 0)", new() { ["user"] = _candidate.ForeignerUserCode });
 
         Assert.Equal(1, await (await Submit()).Content.ReadFromJsonAsync<int>());
         Assert.Equal((1, 15, 1), (_api.Query<int>("SELECT IsSubmitted FROM Rec_ApplyForJob"), _api.Query<int>("SELECT TotalGrade FROM Rec_ApplyForJob"), _api.Query<int>("SELECT killerQuestion FROM Rec_ApplyForJob")));

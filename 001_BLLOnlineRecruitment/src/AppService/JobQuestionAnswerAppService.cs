@@ -160,7 +160,7 @@ namespace BLL.OnlineRecruitment.AppService
             if (killerQuestionsIDz.Any())
                 return (byte)(_unitOfWork.Repository<RecRecruitJobAnswer>().GetAllQueryable()
                             .Any(k => killerQuestionsIDz.Contains(k.QuestionTemplateCode)
-                       && k.IsTrue == false && k.ForeignerUserCode == foreignerUserCode)
+                       && k.IsTrue == false && k.ForeignerUserCode == foreignerUserCode && k.RecruitJobCode == recruitJobCode)
                            ? StatusOfKillerQuestion.Failed : StatusOfKillerQuestion.Passed);
             else return (byte)(StatusOfKillerQuestion.NotExist);
         }

@@ -53,7 +53,7 @@ public class JobSearchAppService(IUnitOfWork unitOfWork, IMapper mapper) : Commo
             .WhereIf(jobSearch.SrchJobRoleCodelst != null && jobSearch.SrchJobRoleCodelst.Count > 0, p => jobSearch.SrchJobRoleCodelst.Contains(p.JobRoleCode ?? 0))
             .WhereIf(jobSearch.SrchJobTypeCodelst != null && jobSearch.SrchJobTypeCodelst.Count > 0, p => jobSearch.SrchJobTypeCodelst.Contains(p.JobTypeCode ?? 0))
             .WhereIf(jobSearch.SrchWorkSiteCodelst != null && jobSearch.SrchWorkSiteCodelst.Count > 0, p => jobSearch.SrchWorkSiteCodelst.Contains(p.WorkSiteCode))
-            .WhereIf(jobSearch.SrchEducationStatusCodelst != null && jobSearch.SrchEducationStatusCodelst.Count > 0, p => p.RecRecruitJobEducations.Select(x => x.EducationStatusCode).ToList().Any(item => jobSearch.SrchEducationStatusCodelst.Contains(item)))
+            .WhereIf(jobSearch.SrchEducationStatusCodelst != null && jobSearch.SrchEducationStatusCodelst.Count > 0, p => p.RecRecruitJobEducations.Select(x => x.EducationStatusCode).Any(item => jobSearch.SrchEducationStatusCodelst.Contains(item)))
             .Select(p => new RecruitJobDto
             {
                 RecruitJobCode = p.RecruitJobCode,

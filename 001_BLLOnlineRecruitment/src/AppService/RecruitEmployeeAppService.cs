@@ -64,7 +64,7 @@ namespace BLL.OnlineRecruitment.AppService
                     _unitOfWork.Repository<RecRecruitEmployee>().Add(entity);
                 if (model.IdentityCardPath != null && model.IdentityCardFile != null)
                 {
-                    SaveIdentityCard(model);
+                    SaveIdentityCard(model, entity);
                 }
                 result = _unitOfWork.Commit();
                 model.RecruitEmployeeCode = entity.RecruitEmployeeCode;
@@ -113,7 +113,7 @@ namespace BLL.OnlineRecruitment.AppService
                 throw new CustomException(RecruitmentRes.MilitaryRequired);
             }
         }
-        private void SaveIdentityCard(RecruitEmployeeDto model)
+        private void SaveIdentityCard(RecruitEmployeeDto model, RecRecruitEmployee recruitEmployee)
         {
             // Check if identity card file exists
             var existingFile = _unitOfWork.Repository<RecruitEmployeeFile>()
@@ -129,6 +129,7 @@ namespace BLL.OnlineRecruitment.AppService
             {
                 FileName = model.IdentityCardPath,
                 RecruitEmployeeCode = model.RecruitEmployeeCode,
+                RecruitEmployee = model.RecruitEmployeeCode > 0 ? null : recruitEmployee,
                 FileTypeCode = 1
             };
             _unitOfWork.Repository<RecruitEmployeeFile>().Add(identityCardFile);

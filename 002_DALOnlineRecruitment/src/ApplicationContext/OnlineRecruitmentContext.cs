@@ -104,5 +104,14 @@ public class OnlineRecruitmentContext(DbContextOptions<OnlineRecruitmentContext>
         modelBuilder.Entity<RecruitNumRangeAnswer>(b => { b.HasKey(e => e.RecruitNumRangeAnswerCode); b.ToTable("Rec_RecruitNumRangeAnswer"); b.HasOne(e => e.RecruitJobQuestionNavigation).WithMany(q => q.RecruitNumRangeAnswers).HasForeignKey(e => e.RecruitJobQuestionCode); });
         modelBuilder.Entity<RecruitRankingAnswer>(b => { b.HasKey(e => e.RecruitRankingAnswerCode); b.ToTable("Rec_RecruitRankingAnswer"); b.HasOne(e => e.RecruitJobQuestionNavigation).WithMany(q => q.RecruitRankingAnswers).HasForeignKey(e => e.RecruitJobQuestionCode); });
         modelBuilder.Entity<RecruitRatingAnswer>(b => { b.HasKey(e => e.RecruitRatingAnswerCode); b.ToTable("Rec_RecruitRatingAnswer"); b.HasOne(e => e.RecruitJobQuestionNavigation).WithMany(q => q.RecruitRatingAnswers).HasForeignKey(e => e.RecruitJobQuestionCode); });
+
+        // SQLite stand-in: text compares without regard to case, as SQL Server's default collation does.
+        if (Database.IsSqlite())
+        {
+            foreach (var property in modelBuilder.Model.GetEntityTypes().SelectMany(e => e.GetProperties()).Where(p => p.ClrType == typeof(string)))
+            {
+                property.SetCollation("NOCASE");
+            }
+        }
     }
 }
