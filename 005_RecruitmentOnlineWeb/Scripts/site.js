@@ -8,13 +8,19 @@ function fillTable(table) {
             body.innerHTML = '';
             (result.Data || result).forEach(function (row) {
                 var tr = body.insertRow();
-                columns.forEach(function (c) { tr.insertCell().textContent = row[c] == null ? '' : row[c]; });
+                columns.forEach(function (c) { tr.insertCell().textContent = cellText(row[c]); });
                 var actions = table.getAttribute('data-actions');
                 if (actions) {
                     tr.insertCell().innerHTML = actions.replace(/\{(\w+)\}/g, function (m, name) { return encodeURIComponent(row[name]); });
                 }
             });
         });
+}
+
+// A .NET JSON date (/Date(ms)/) as a date; other values as they are.
+function cellText(value) {
+    var date = /^\/Date\((-?\d+)\)\/$/.exec(value);
+    return date ? new Date(+date[1]).toLocaleDateString() : value == null ? '' : value;
 }
 
 function postForm(form) {
@@ -38,4 +44,39 @@ function postAction(url) {
     return false;
 }
 
-document.addEventListener('DOMContentLoaded', function () { document.querySelectorAll('table[data-read]').forEach(fillTable); });
+// Shows the page at the url (a partial view) in the element with the id.
+function showPartial(url, id) {
+    fetch(url, { credentials: 'same-origin' })
+        .then(function (r) { return r.text(); })
+        .then(function (html) { document.getElementById(id).innerHTML = html; });
+    return false;
+}
+
+// Fills a drop-down from a JSON look-up action: data-source, the item properties data-value and data-text,
+// and the current value data-selected.
+function fillSelect(select) {
+    fetch(select.getAttribute('data-source'), { credentials: 'same-origin' })
+        .then(function (r) { return r.json(); })
+        .then(function (items) {
+            select.innerHTML = '<option value=""></option>';
+            (items || []).forEach(function (item) {
+                var option = new Option(item[select.getAttribute('data-text')], item[select.getAttribute('data-value')]);
+                option.selected = option.value === select.getAttribute('data-selected');
+                select.add(option);
+            });
+        });
+}
+
+// Uploads the file chosen in the input to the candidate's temp folder (ForeignerOnlineUpload/AsyncSave, the
+// body's data-upload) and puts its name, after the input's data-prefix, in the form field named data-field.
+function uploadFile(input) {
+    var data = new FormData();
+    data.append('files', input.files[0]);
+    fetch(document.body.getAttribute('data-upload'), { method: 'POST', body: data, credentials: 'same-origin' })
+        .then(function () { input.form.elements[input.getAttribute('data-field')].value = (input.getAttribute('data-prefix') || '') + input.files[0].name; });
+}
+
+document.addEventListener('DOMContentLoaded', function () {
+    document.querySelectorAll('table[data-read]').forEach(fillTable);
+    document.querySelectorAll('select[data-source]').forEach(fillSelect);
+});

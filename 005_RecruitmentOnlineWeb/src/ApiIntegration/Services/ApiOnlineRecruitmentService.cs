@@ -539,9 +539,9 @@ namespace RecruitmentOnlineWeb.ApiIntegration.Services
 
         public async Task<WebApiResponse<int>> UpdateIsApproveTermsAndConditions(int foreignerUserCode)
         {
-            // Although it records approval, this call is made through GET with the user code.
+            // Although it records approval, this call is made through GET with the user code in the query.
             // Changing it to another verb requires the endpoint to accept that verb.
-            return await _integrationManager.Get<int>(CommonHelper.ApiUrl, $"TermsAndCondition/UpdateIsApproveTermsAndConditions", foreignerUserCode);
+            return await _integrationManager.Get<int>(CommonHelper.ApiUrl, $"TermsAndCondition/UpdateIsApproveTermsAndConditions", new Dictionary<string, object> { { "foreignerUserCode", foreignerUserCode } });
         }
 
         public async Task<WebApiResponse<List<RecruitJobModel>>> FlutterSearchOnlineJobs()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 
 namespace Models.Recruitment
 {
@@ -14,6 +15,7 @@ namespace Models.Recruitment
 
         public int ContactTypeCode { get; set; }
 
+        [Required]
         public string ContactValue { get; set; }
 
         public bool IsDefault { get; set; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 
 namespace Models.Recruitment
 {
@@ -14,6 +15,7 @@ namespace Models.Recruitment
 
         public string ReferenceName { get; set; }
 
+        [Required]
         public string PhoneNumber { get; set; }
 
         public string JobDescription { get; set; }
