@@ -38,7 +38,7 @@ function postAction(url) {
     fetch(url, { method: 'POST', credentials: 'same-origin' })
         .then(function (r) { return r.json(); })
         .then(function (result) {
-            document.getElementById('message').textContent = result.message || result.msg || result.Message || '';
+            document.getElementById('message').textContent = result.message || result.msg || result.Message || result.responseText || '';
             document.querySelectorAll('table[data-read]').forEach(fillTable);
         });
     return false;
