@@ -25,15 +25,6 @@ public class OnlineRecruitmentContext(DbContextOptions<OnlineRecruitmentContext>
     {
         modelBuilder.ApplyConfigurationsFromAssembly(typeof(OnlineRecruitmentContext).Assembly);
 
-        // SQLite stand-in: a T-SQL CONVERT([type], value) default is not a constant there; its value is.
-        if (Database.IsSqlite())
-        {
-            foreach (var property in modelBuilder.Model.GetEntityTypes().SelectMany(e => e.GetProperties()).Where(p => p.GetDefaultValueSql()?.Contains("CONVERT(") == true))
-            {
-                property.SetDefaultValueSql(Regex.Replace(property.GetDefaultValueSql(), @"CONVERT\(\[\w+\],(.*)\)", "$1"));
-            }
-        }
-
         modelBuilder.Entity<Position>(b =>
         {
             b.HasKey(e => e.PositionCode);
@@ -105,12 +96,21 @@ public class OnlineRecruitmentContext(DbContextOptions<OnlineRecruitmentContext>
         modelBuilder.Entity<RecruitRankingAnswer>(b => { b.HasKey(e => e.RecruitRankingAnswerCode); b.ToTable("Rec_RecruitRankingAnswer"); b.HasOne(e => e.RecruitJobQuestionNavigation).WithMany(q => q.RecruitRankingAnswers).HasForeignKey(e => e.RecruitJobQuestionCode); });
         modelBuilder.Entity<RecruitRatingAnswer>(b => { b.HasKey(e => e.RecruitRatingAnswerCode); b.ToTable("Rec_RecruitRatingAnswer"); b.HasOne(e => e.RecruitJobQuestionNavigation).WithMany(q => q.RecruitRatingAnswers).HasForeignKey(e => e.RecruitJobQuestionCode); });
 
-        // SQLite stand-in: text compares without regard to case, as SQL Server's default collation does.
+        // SQLite stand-in: a T-SQL CONVERT([type], value) default is not a constant there; its value is. Text
+        // compares without regard to case, as SQL Server's default collation does.
         if (Database.IsSqlite())
         {
-            foreach (var property in modelBuilder.Model.GetEntityTypes().SelectMany(e => e.GetProperties()).Where(p => p.ClrType == typeof(string)))
+            foreach (var property in modelBuilder.Model.GetEntityTypes().SelectMany(e => e.GetProperties()))
             {
-                property.SetCollation("NOCASE");
+                if (property.GetDefaultValueSql()?.Contains("CONVERT(") == true)
+                {
+                    property.SetDefaultValueSql(Regex.Replace(property.GetDefaultValueSql(), @"CONVERT\(\[\w+\],(.*)\)", "$1"));
+                }
+
+                if (property.ClrType == typeof(string))
+                {
+                    property.SetCollation("NOCASE");
+                }
             }
         }
     }
