@@ -29,7 +29,9 @@ function postForm(form) {
         .then(function (result) {
             var message = result.message || result.msg || result.Message || (result.success || result.result || result.IsSucceeded ? 'Done' : 'Failed');
             document.getElementById('message').textContent = message;
-            if (result.url || result.RedirectUrl) { location.href = result.url || result.RedirectUrl; }
+            // The sign-in form's data-terms: where a candidate who has still to accept the terms goes.
+            var url = result.url || result.RedirectUrl || (result.IsApproveTermsAndConditions === false && form.getAttribute('data-terms'));
+            if (url) { location.href = url; }
         });
     return false;
 }
@@ -52,15 +54,16 @@ function showPartial(url, id) {
     return false;
 }
 
-// Fills a drop-down from a JSON look-up action: data-source, the item properties data-value and data-text,
-// and the current value data-selected.
+// Fills a drop-down from a JSON look-up action: data-source, the item properties data-value and data-text
+// (on a right-to-left page its Arabic_ property where the item has one), and the current value data-selected.
 function fillSelect(select) {
     fetch(select.getAttribute('data-source'), { credentials: 'same-origin' })
         .then(function (r) { return r.json(); })
         .then(function (items) {
             select.innerHTML = '<option value=""></option>';
             (items || []).forEach(function (item) {
-                var option = new Option(item[select.getAttribute('data-text')], item[select.getAttribute('data-value')]);
+                var text = select.getAttribute('data-text');
+                var option = new Option(document.dir === 'rtl' && item['Arabic_' + text] ? item['Arabic_' + text] : item[text], item[select.getAttribute('data-value')]);
                 option.selected = option.value === select.getAttribute('data-selected');
                 select.add(option);
             });

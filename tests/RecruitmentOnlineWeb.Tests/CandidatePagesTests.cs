@@ -155,6 +155,7 @@ namespace RecruitmentOnlineWeb.Tests
                 UPDATE ForeignerUser SET ApproveTermsAndConditions = 0;
                 INSERT INTO TermsAndConditions (Subject, TermsAndConditions, Arabic_TermsAndConditions, CreatedBy, CreationDate, IsRecruitment, Closed) VALUES ('Terms', 'Be honest', 'كن صادقا', 1, '2026-01-01', 1, 0);");
             Assert.Contains("\"IsApproveTermsAndConditions\":false", SignIn());
+            Assert.Contains("data-terms=\"/ForeignerLogin/TermsAndConditions\"", _site.Get("ForeignerLogin/Index")[2]);
             var page = _site.Get("ForeignerLogin/TermsAndConditions")[2];
             Assert.Contains("Be honest", page);
             Assert.Contains("<input name=\"isApproveTermsAndConditions\" type=\"hidden\" value=\"false\" />", page);

@@ -60,10 +60,27 @@ namespace RecruitmentOnlineWeb.Tests
             Assert.Contains("\"PositionName\":\"Auditor\"", jobs);
             Assert.Contains("\"Total\":2", jobs);
 
-            // "All" sends no filter (above); a category sends its code.
+            // "All" sends no filter (above); a category sends its code, to the action's own URL.
+            Assert.Contains("'/JobSearch/JobSearch_Read?' + query", page[2]);
             var audit = _site.Get("JobSearch/JobSearch_Read", "SrchJobCategoryCodelst=2")[2];
             Assert.Contains("\"Total\":1", audit);
             Assert.Contains("\"PositionName\":\"Auditor\"", audit);
+        }
+
+        [Fact]
+        public void An_arabic_visitor_switches_with_the_layouts_link_and_gets_the_jobs_and_categories_in_arabic()
+        {
+            _site.License(SystemModules.Recruitment);
+            var link = System.Text.RegularExpressions.Regex.Match(_site.Get("JobSearch/Index", "branch=" + _branch)[2], "href=\"/([^\"?]*)\\?(lang=ar)\">ar</a>").Groups;
+
+            _site.Get(link[1].Value, link[2].Value);
+
+            var page = _site.Get("JobSearch/Index")[2];
+            Assert.Contains("dir=\"rtl\"", page);
+            Assert.Contains("<option value=\"2\">التدقيق</option>", page);
+            var jobs = _site.Get("JobSearch/JobSearch_Read")[2];
+            Assert.Contains("\"PositionName\":\"محاسب\"", jobs);
+            Assert.Contains("\"JobCategoryName\":\"المالية\"", jobs);
         }
     }
 }

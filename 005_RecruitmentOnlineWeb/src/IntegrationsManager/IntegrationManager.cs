@@ -437,7 +437,7 @@ namespace RecruitmentOnlineWeb.IntegrationsManager
             client.DefaultRequestHeaders.Add("dbServer", branch.ServerName);
             client.DefaultRequestHeaders.Add("dbName", branch.DatabaseName);
             client.DefaultRequestHeaders.Add("logDbName", branch.LogDatabaseName);
-            client.DefaultRequestHeaders.Add("Culture", System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+            client.DefaultRequestHeaders.Add("Culture", System.Threading.Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName);
             client.DefaultRequestHeaders.Add("actionBy", LoggedUser != null ? LoggedUser.ForeignerUserCode.ToString() : "0");
             // GetAppSettingByKey must return a non-null value, or ToUpper throws.
             client.DefaultRequestHeaders.Add("countryCode", branch.GetAppSettingByKey(ClientKeySetting.CountryCode).ToUpper());
@@ -462,7 +462,7 @@ namespace RecruitmentOnlineWeb.IntegrationsManager
             request.Headers.Add("dbServer", branch.ServerName);
             request.Headers.Add("dbName", branch.DatabaseName);
             request.Headers.Add("logDbName", branch.LogDatabaseName);
-            request.Headers.Add("Culture", System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+            request.Headers.Add("Culture", System.Threading.Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName);
             request.Headers.Add("actionBy", LoggedUser != null ? LoggedUser.ForeignerUserCode.ToString() : "0");
             request.Headers.Add("countryCode", branch.GetAppSettingByKey(ClientKeySetting.CountryCode).ToUpper());
             request.Headers.Add("winUserName", winUserName);
