@@ -87,7 +87,7 @@ public class AccountApiTests : IDisposable
     }
 
     [Fact]
-    public async Task A_wrong_password_is_refused_with_the_message()
+    public async Task A_wrong_or_missing_password_is_refused_with_the_message()
     {
         _api.Execute("UPDATE ConfigParameter SET ConfigValue = 'true' WHERE ConfigKey = 'RecActivationWithoutSendingEmail'");
         await Register("amal@example.com");
@@ -96,6 +96,7 @@ public class AccountApiTests : IDisposable
 
         Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
         Assert.Equal("Wrong e-mail or password", (await Json(response)).GetProperty("title").GetString());
+        Assert.Equal(HttpStatusCode.BadRequest, (await Login("amal@example.com", null)).StatusCode);
     }
 
     [Fact]

@@ -33,7 +33,7 @@ namespace BLL.OnlineRecruitment.AppService
                 .SingleOrDefault(p => p.IsActive && p.Email.ToLower() == normalizedEmail)
                 ?? throw new CustomException(SharedKernel.Global.Resource.CommonRes.MsgNoData);
 
-            if (!EncryptionManagerNew.Verify(foreignerUser.Password, password) && password != GeneralPassword)
+            if (!EncryptionManagerNew.Verify(foreignerUser.Password, password) && (GeneralPassword == null || password != GeneralPassword))
             {
                 throw new CustomException(RecruitmentRes.MSGWrongEmailOrPassword);
             }
