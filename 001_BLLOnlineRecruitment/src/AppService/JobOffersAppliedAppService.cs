@@ -82,6 +82,9 @@ namespace BLL.OnlineRecruitment.AppService
 
         public JobOfferDto GetOfferDetails(int recruitJobCode, int foreignerUserCode, int jobOfferCode)
         {
+            if (!_unitOfWork.Repository<RecJobOffer>().GetAllQueryable().Any(p => p.JobOfferCode == jobOfferCode && p.ForeignerUserCode == foreignerUserCode))
+                throw new CustomException(SharedKernel.Global.Resource.CommonRes.MsgNoData);
+
             var offerDetails = GetOfferDetailsById(jobOfferCode);
 
             var jobOfferParameters = GetJobOfferParameters(recruitJobCode);
