@@ -43,7 +43,7 @@ public class ApplyApiTests : IDisposable
         await (await _api.Client.PostAsJsonAsync("api/JobSearch/ApplyForJob", new { RecruitJobCode = job, candidate.ForeignerUserCode })).Content.ReadFromJsonAsync<JsonElement>();
 
     [Fact]
-    public async Task Applying_stores_the_submitted_application_with_its_cv_score_and_mails_candidate_and_evaluators()
+    public async Task Applying_stores_the_submitted_application_with_its_cv_score_and_mails_candidate_and_evaluators_even_when_scoring_fails()
     {
         var candidate = await Qualified();
 
@@ -59,6 +59,12 @@ public class ApplyApiTests : IDisposable
         Assert.Contains(_smtp.Messages, m => m.Contains("To: \"Amal Saleh\" <amal@example.com>") && m.Contains("We received your application."));
         Assert.Contains(_smtp.Messages, m => m.Contains("<hr@example.com>") && m.Contains("New application from Amal Saleh for Accountant on "));
         Assert.Equal(1, _api.Query<int>("SELECT UserCode FROM NotificationUser"));
+
+        // When scoring answers an error, the next application is still submitted and mailed, unscored.
+        ConnectionManager.OpenAIChatCompletionsUrl = _openAi.Url + "/missing";
+        Assert.False((await Apply(candidate, 2)).GetProperty("jobHaveQuestions").GetBoolean());
+        Assert.Null(_api.Query<int?>("SELECT AiApprovalStatus FROM Rec_ApplyForJob WHERE RecruitJobCode = 2"));
+        Assert.Equal(4, _smtp.Messages.Count);
     }
 
     [Fact]

@@ -414,7 +414,14 @@ public class JobSearchAppService(IUnitOfWork unitOfWork, IMapper mapper) : Commo
         // happens before the e-mails are sent.
         if (result > 0 && atsStatus)
         {
-            await TryEnrichWithAtsScore(recruitEmployee, model.RecruitJobCode, applyForJob);
+            try
+            {
+                await TryEnrichWithAtsScore(recruitEmployee, model.RecruitJobCode, applyForJob);
+            }
+            catch (Exception ex) when (ex is HttpRequestException or TaskCanceledException)
+            {
+                // The application is already saved; it keeps no ATS fields when scoring fails.
+            }
         }
 
         if (result > 0 && jobQuestionsCount == 0)
@@ -713,8 +720,8 @@ public class JobSearchAppService(IUnitOfWork unitOfWork, IMapper mapper) : Commo
         );
 
         // A non-success HTTP status throws here and is not caught in this method. That exception
-        // passes through AnalyzeCv and TryEnrichWithAtsScore into ApplyForJob, after the
-        // application has already been saved.
+        // passes through AnalyzeCv and TryEnrichWithAtsScore into ApplyForJob, which catches it
+        // after the application has already been saved.
         response.EnsureSuccessStatusCode();
 
         var result = await response.Content
