@@ -91,7 +91,7 @@ public class CvSectionApiTests : IDisposable
     }
 
     [Fact]
-    public async Task A_new_default_contact_takes_the_default_from_the_old_one()
+    public async Task A_new_default_contact_takes_the_default_from_the_old_one_and_an_edited_default_keeps_it()
     {
         await _api.Client.PostAsJsonAsync("api/RecruitEmployeeContact", new { RecruitEmployeeCode = Employee, ContactTypeCode = 1, ContactValue = "0100", IsDefault = true });
 
@@ -99,6 +99,12 @@ public class CvSectionApiTests : IDisposable
 
         Assert.Equal("Saved; the default was changed", second.GetProperty("message").GetString());
         Assert.Equal("0200", _api.Query<string>("SELECT ContactValue FROM Rec_RecruitEmployeeContact WHERE IsDefault = 1"));
+
+        // Editing the default contact and keeping it default changes no other default.
+        var code = _api.Query<int>("SELECT RecruitEmployeeContactCode FROM Rec_RecruitEmployeeContact WHERE IsDefault = 1");
+        var edited = await (await _api.Client.PutAsJsonAsync("api/RecruitEmployeeContact", new { RecruitEmployeeContactCode = code, RecruitEmployeeCode = Employee, ContactTypeCode = 1, ContactValue = "0222", IsDefault = true })).Content.ReadFromJsonAsync<JsonElement>();
+        Assert.Equal("", edited.GetProperty("message").GetString());
+        Assert.Equal("0222", _api.Query<string>("SELECT ContactValue FROM Rec_RecruitEmployeeContact WHERE IsDefault = 1"));
     }
 
     [Fact]

@@ -77,7 +77,7 @@ namespace BLL.OnlineRecruitment.AppService
         private bool IsDefaultDuplicated(RecruitEmployeeContactDto entityModel)
         {
             return _unitOfWork.Repository<RecRecruitEmployeeContact>()
-             .GetAllQueryable().Any(p => p.RecruitEmployeeCode == entityModel.RecruitEmployeeCode && p.IsDefault);
+             .GetAllQueryable().Any(p => p.RecruitEmployeeCode == entityModel.RecruitEmployeeCode && p.IsDefault && p.RecruitEmployeeContactCode != entityModel.RecruitEmployeeContactCode);
 
         }
         private RecruitEmployeeContactDto GetIsDefaultItem(int recruitEmployeeCode)
