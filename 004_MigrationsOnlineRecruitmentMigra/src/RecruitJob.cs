@@ -16,10 +16,61 @@ namespace Migrations.OnlineRecruitment.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // The posting table is the principal of every Rec_* child foreign key in this
+            // migration. Status defaults to 1 and Negotiable defaults to 0 when left out on
+            // insert.
+            migrationBuilder.CreateTable(
+                name: "Rec_RecruitJob",
+                columns: table => new
+                {
+                    RecruitJobCode = table.Column<int>(type: "int", nullable: false)
+                        .Annotation("SqlServer:Identity", "1, 1"),
+                    JobSalaryFrom = table.Column<decimal>(type: "decimal(9,0)", nullable: true),
+                    JobSalaryTo = table.Column<decimal>(type: "decimal(9,0)", nullable: true),
+                    Negotiable = table.Column<bool>(type: "bit", nullable: true, defaultValueSql: "((0))"),
+                    MinWorkingHours = table.Column<int>(type: "int", nullable: true),
+                    MaxWorkingHours = table.Column<int>(type: "int", nullable: true),
+                    FilePath = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
+                    CreationDate = table.Column<DateTime>(type: "datetime", nullable: true),
+                    CreationDateHijri = table.Column<string>(type: "nvarchar(10)", maxLength: 10, nullable: true),
+                    ModificationDate = table.Column<DateTime>(type: "datetime", nullable: true),
+                    ModificationDateHijri = table.Column<string>(type: "nvarchar(10)", maxLength: 10, nullable: true),
+                    CreatedBy = table.Column<int>(type: "int", nullable: true),
+                    ModifiedBy = table.Column<int>(type: "int", nullable: true),
+                    LastApplayDate = table.Column<DateTime>(type: "datetime", nullable: true),
+                    Status = table.Column<int>(type: "int", nullable: false, defaultValueSql: "((1))"),
+                    NewEmployeesRequestCode = table.Column<int>(type: "int", nullable: true),
+                    PositionCode = table.Column<string>(type: "nvarchar(30)", maxLength: 30, nullable: false),
+                    FromExperience = table.Column<int>(type: "int", nullable: false),
+                    ToExperience = table.Column<int>(type: "int", nullable: true),
+                    GenderCode = table.Column<byte>(type: "tinyint", nullable: false),
+                    InternalJob = table.Column<byte>(type: "tinyint", nullable: false),
+                    IsActive = table.Column<bool>(type: "bit", nullable: false),
+                    WorkSiteCode = table.Column<int>(type: "int", nullable: false),
+                    ConstantJobLocation = table.Column<byte>(type: "tinyint", nullable: false),
+                    ContractCode = table.Column<byte>(type: "tinyint", nullable: false),
+                    IgnoreEducationStatus = table.Column<bool>(type: "bit", nullable: false),
+                    GeneralTypeCode = table.Column<byte>(type: "tinyint", nullable: true),
+                    AvailablePositions = table.Column<int>(type: "int", nullable: true),
+                    JobCategoryCode = table.Column<int>(type: "int", nullable: false),
+                    UserCodeResponsibleEvaluation = table.Column<string>(type: "nvarchar(200)", maxLength: 200, nullable: true),
+                    JobRoleCode = table.Column<int>(type: "int", nullable: true),
+                    JobTypeCode = table.Column<int>(type: "int", nullable: true),
+                    OnlineStatus = table.Column<bool>(type: "bit", nullable: false),
+                    ShowConditionJob = table.Column<bool>(type: "bit", nullable: false),
+                    JobDescription = table.Column<string>(type: "nvarchar(max)", nullable: true),
+                    JobDescriptionEn = table.Column<string>(type: "nvarchar(max)", nullable: true)
+                },
+                constraints: table =>
+                {
+                    // This key is the principal column named by every FK_Rec_*_Rec_RecruitJob
+                    // constraint. Each child table's RecruitJobCode must hold one of these values.
+                    table.PrimaryKey("PK_Rec_RecruitJob", x => x.RecruitJobCode);
+                });
+
             // Applications reference a posting through RecruitJobCode, so the foreign key below
-            // points at Rec_RecruitJob. That table is created further down in this same Up, so the
-            // whole Up must run as one unit: applying this CreateTable alone would fail on a
-            // missing principal table.
+            // points at Rec_RecruitJob. That table is created above, so the principal table
+            // already exists when this constraint is added.
             migrationBuilder.CreateTable(
                 name: "Rec_ApplyForJob",
                 columns: table => new
@@ -222,57 +273,6 @@ namespace Migrations.OnlineRecruitment.Migrations
                 {
                     // The primary key is the identity column only.
                     table.PrimaryKey("PK_Rec_JobType", x => x.JobTypeCode);
-                });
-
-            // The posting table is the principal of every Rec_* child foreign key in this
-            // migration. Status defaults to 1 and Negotiable defaults to 0 when left out on
-            // insert.
-            migrationBuilder.CreateTable(
-                name: "Rec_RecruitJob",
-                columns: table => new
-                {
-                    RecruitJobCode = table.Column<int>(type: "int", nullable: false)
-                        .Annotation("SqlServer:Identity", "1, 1"),
-                    JobSalaryFrom = table.Column<decimal>(type: "decimal(9,0)", nullable: true),
-                    JobSalaryTo = table.Column<decimal>(type: "decimal(9,0)", nullable: true),
-                    Negotiable = table.Column<bool>(type: "bit", nullable: true, defaultValueSql: "((0))"),
-                    MinWorkingHours = table.Column<int>(type: "int", nullable: true),
-                    MaxWorkingHours = table.Column<int>(type: "int", nullable: true),
-                    FilePath = table.Column<string>(type: "nvarchar(250)", maxLength: 250, nullable: true),
-                    CreationDate = table.Column<DateTime>(type: "datetime", nullable: true),
-                    CreationDateHijri = table.Column<string>(type: "nvarchar(10)", maxLength: 10, nullable: true),
-                    ModificationDate = table.Column<DateTime>(type: "datetime", nullable: true),
-                    ModificationDateHijri = table.Column<string>(type: "nvarchar(10)", maxLength: 10, nullable: true),
-                    CreatedBy = table.Column<int>(type: "int", nullable: true),
-                    ModifiedBy = table.Column<int>(type: "int", nullable: true),
-                    LastApplayDate = table.Column<DateTime>(type: "datetime", nullable: true),
-                    Status = table.Column<int>(type: "int", nullable: false, defaultValueSql: "((1))"),
-                    NewEmployeesRequestCode = table.Column<int>(type: "int", nullable: true),
-                    PositionCode = table.Column<string>(type: "nvarchar(30)", maxLength: 30, nullable: false),
-                    FromExperience = table.Column<int>(type: "int", nullable: false),
-                    ToExperience = table.Column<int>(type: "int", nullable: true),
-                    GenderCode = table.Column<byte>(type: "tinyint", nullable: false),
-                    InternalJob = table.Column<byte>(type: "tinyint", nullable: false),
-                    WorkSiteCode = table.Column<int>(type: "int", nullable: false),
-                    ConstantJobLocation = table.Column<byte>(type: "tinyint", nullable: false),
-                    ContractCode = table.Column<byte>(type: "tinyint", nullable: false),
-                    IgnoreEducationStatus = table.Column<bool>(type: "bit", nullable: false),
-                    GeneralTypeCode = table.Column<byte>(type: "tinyint", nullable: true),
-                    AvailablePositions = table.Column<int>(type: "int", nullable: true),
-                    JobCategoryCode = table.Column<int>(type: "int", nullable: false),
-                    UserCodeResponsibleEvaluation = table.Column<string>(type: "nvarchar(200)", maxLength: 200, nullable: true),
-                    JobRoleCode = table.Column<int>(type: "int", nullable: true),
-                    JobTypeCode = table.Column<int>(type: "int", nullable: true),
-                    OnlineStatus = table.Column<bool>(type: "bit", nullable: false),
-                    ShowConditionJob = table.Column<bool>(type: "bit", nullable: false),
-                    JobDescription = table.Column<string>(type: "nvarchar(max)", nullable: true),
-                    JobDescriptionEn = table.Column<string>(type: "nvarchar(max)", nullable: true)
-                },
-                constraints: table =>
-                {
-                    // This key is the principal column named by every FK_Rec_*_Rec_RecruitJob
-                    // constraint. Each child table's RecruitJobCode must hold one of these values.
-                    table.PrimaryKey("PK_Rec_RecruitJob", x => x.RecruitJobCode);
                 });
 
             // Stores a candidate's answer to one question template on a posting. IsTrue and
@@ -1202,9 +1202,8 @@ namespace Migrations.OnlineRecruitment.Migrations
                     b.ToTable("Rec_JobType", (string)null);
                 });
 
-            // IsActive is mapped here but is not among the columns CreateTable adds to
-            // Rec_RecruitJob. Queries that read it depend on the column actually existing in the
-            // database.
+            // IsActive is mapped here and is among the columns CreateTable adds to
+            // Rec_RecruitJob.
             modelBuilder.Entity("DAL.OnlineRecruitment.Entities.RecRecruitJob", b =>
                 {
                     b.Property<int>("RecruitJobCode")
