@@ -382,7 +382,7 @@ namespace RecruitmentOnlineWeb
         public static string[] GetAllowedOrientationExtensions()
         {
             return (new string[] { ".pdf", ".mp4",
-                     "PPT","PPTX" });
+                     ".ppt",".pptx" });
         }
 
         public static string[] GetAllowedExcelExtensions()
@@ -448,7 +448,7 @@ namespace RecruitmentOnlineWeb
         {
             get
             {
-                return "{0:yyyy-MM-dd hh:mm}";
+                return "{0:yyyy-MM-dd HH:mm}";
             }
         }
 
