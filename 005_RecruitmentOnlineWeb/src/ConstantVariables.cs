@@ -666,10 +666,11 @@ namespace RecruitmentOnlineWeb
             IEnumerable<string[]> enumer = actions.SelectMany(p => p).Where(p => p.Key == global::Models.Base.ActionsKeys.HiddenIfCondition).Select(p => (string[])p.Value);
             IEnumerable<string> stringEner = enumer.SelectMany(p => p);
             string strString2 = string.Join("||", stringEner);
-            // With no HiddenIfCondition anywhere, the start and end markers are empty and the
-            // dropdown renders for every row.
-            string dropDownstartCondition = (stringEner.Any() ? "#if(" + strString2 + "){#" : String.Empty);
-            string dropDownendCondition = (stringEner.Any() ? "#}#" : String.Empty);
+            bool anyUnconditional = actions.Any(p => !p.ContainsKey(global::Models.Base.ActionsKeys.HiddenIfCondition) || ((string[])p[global::Models.Base.ActionsKeys.HiddenIfCondition]).Length == 0);
+            // With no HiddenIfCondition anywhere, or with any action lacking one, the start and
+            // end markers are empty and the dropdown renders for every row.
+            string dropDownstartCondition = (stringEner.Any() && !anyUnconditional ? "#if(" + strString2 + "){#" : String.Empty);
+            string dropDownendCondition = (stringEner.Any() && !anyUnconditional ? "#}#" : String.Empty);
 
             string btn = dropDownstartCondition + " <div style='display: initial;'><div class=''>" +
                          "<a class='mt-0 mb-1 dropdown-toggle hide-arrow waves-effect waves-light' data-bs-toggle='dropdown' aria-expanded='false'>" +
