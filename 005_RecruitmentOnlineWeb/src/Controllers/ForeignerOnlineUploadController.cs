@@ -7,6 +7,11 @@ namespace RecruitmentOnlineWeb.Controllers
 {
     public class ForeignerOnlineUploadController : BaseForeignerController
     {
+        private static readonly HashSet<string> BlockedExtensions = new HashSet<string>
+        {
+            ".aspx", ".asp", ".ascx", ".ashx", ".asmx", ".asax", ".axd", ".cshtml", ".vbhtml",
+            ".config", ".svc", ".soap", ".rem", ".cer", ".shtml", ".shtm", ".stm", ".exe", ".dll", ".bat", ".cmd", ".ps1"
+        };
 
         public ActionResult AsyncSave(List<HttpPostedFileBase> files)
         {
@@ -16,6 +21,10 @@ namespace RecruitmentOnlineWeb.Controllers
                 foreach (var file in files)
                 {
                     string fileName = Path.GetFileName(file.FileName);
+                    if (BlockedExtensions.Contains(Path.GetExtension(fileName.TrimEnd('.', ' ')).ToLowerInvariant()))
+                    {
+                        continue;
+                    }
 
                     string tempFolderPath = Server.MapPath(CurrentBranchModel.TempArchiveFolder + CurrentUserFolderName);
 
