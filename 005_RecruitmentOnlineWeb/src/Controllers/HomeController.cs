@@ -138,6 +138,8 @@ namespace RecruitmentOnlineWeb.Controllers
             catch (Exception Ex)
             {
                 CreateErrorFileAndWritErro(Ex.ToString() + " ");
+                LogInterface.WriteLog(Ex.ToString(), LogInterface.LogCategory.Error, "Register Foreigner User", true);
+                return Json(new { success = false, message = ValidationMessageRes.GeneralError });
             }
             #endregion TryRegion
             #region TryRegion
