@@ -237,6 +237,7 @@ namespace RecruitmentOnlineWeb.Controllers
             string EncryptedUrl = Url.Action(actionName, controllerName, new { area }) + urlParm;
             return Json(new { url = EncryptedUrl }, JsonRequestBehavior.AllowGet);
         }
+        [MyAuthorizeForeigner]
         public async Task<ActionResult> CommonShowFiles(int code, string filePath, string area, string pageName)
         {
             try
