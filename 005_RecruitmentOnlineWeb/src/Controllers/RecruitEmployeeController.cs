@@ -12,6 +12,7 @@ using DALTATOWeb.Helper;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
@@ -159,7 +160,8 @@ namespace RecruitmentOnlineWeb.Controllers
 
             var physicalPath = Server.MapPath(userImage);
 
-            if (!System.IO.File.Exists(physicalPath))
+            // Only an image of the site's Content or one uploaded to the branch's temp archive is read.
+            if (!System.IO.File.Exists(physicalPath) || !new[] { "~/Content", CurrentBranchModel.TempArchiveFolder }.Any(folder => Path.GetFullPath(physicalPath).StartsWith(Path.GetFullPath(Server.MapPath(folder)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)))
                 physicalPath = Server.MapPath("/Content/anymnousImage.png");
 
             byte[] img = System.IO.File.ReadAllBytes(physicalPath);
