@@ -49,6 +49,9 @@ namespace RecruitmentOnlineWeb.Controllers
 
         public async Task<ActionResult> RecruitEmployeeUndeclaredPosition_Read([DataSourceRequest]DataSourceRequest request, int employeeCode)
         {
+            if (!await IsCurrentRecruitEmployee(employeeCode))
+                return new HttpStatusCodeResult(403);
+
             var response = await _apiService.GetAllRecruitEmployeeUndeclaredPosition(employeeCode);
             var model = response.Response;
             return Json(model.ToDataSourceResult(request), JsonRequestBehavior.AllowGet);
@@ -121,6 +124,9 @@ namespace RecruitmentOnlineWeb.Controllers
 
             try
             {
+                if (!await IsCurrentRecruitEmployee(recruitEmployeeCode))
+                    return new HttpStatusCodeResult(403);
+
                 WebApiResponse<int> response = await _apiService.DeleteRecruitEmployeeUndeclaredPosition(positionCode, recruitEmployeeCode);
 
                 return response.IsSucceded
@@ -144,6 +150,11 @@ namespace RecruitmentOnlineWeb.Controllers
             return Json(model, JsonRequestBehavior.AllowGet);
         }
 
+        private async Task<bool> IsCurrentRecruitEmployee(int recruitEmployeeCode)
+        {
+            var result = await _apiService.GetRecruitEmployeeByForeignerUser(CurrentUser.ForeignerUserCode);
+            return result.IsSucceded && result.Response != null && result.Response.RecruitEmployeeCode == recruitEmployeeCode;
+        }
 
     }
 }
