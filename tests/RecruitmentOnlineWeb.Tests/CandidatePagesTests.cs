@@ -118,6 +118,8 @@ namespace RecruitmentOnlineWeb.Tests
             Assert.DoesNotContain(">Apply</button>", applied);
             Assert.Contains("You have applied for this job.", applied);
 
+            // A job without questions has no question page: it goes back to the job search.
+            Assert.Equal("/JobSearch", _site.Get("Recruitment/JobQuestionAnswer/Index", "recruitJobCode=1")[1]);
             // The page posts the candidate's code and only the questions answered: the optional number is left blank.
             Assert.Contains("ForeignerUserCode: 1,", _site.Get("Recruitment/JobQuestionAnswer/Index", "recruitJobCode=2")[2]);
             Assert.Contains("\"result\":true", _site.PostJson("Recruitment/JobQuestionAnswer/Save", "[{\"RecruitJobCode\":2,\"ForeignerUserCode\":1,\"QuestionTemplateCode\":1,\"QuestionTypeCode\":1,\"AnswerGrade\":5,\"QuestionAnswer\":\"1\"}]")[2]);

@@ -36,7 +36,7 @@ namespace ERPWeb.Areas.Recruitment.Controllers
             var recruitJobQuestionsCount = recruitJobQuestionsCountResponse.Response;
 
             if (recruitJobQuestionsCount == 0)
-                return Redirect("JobSearch/Index");
+                return RedirectToAction("Index", "JobSearch", new { area = "" });
 
 
 
@@ -63,16 +63,21 @@ namespace ERPWeb.Areas.Recruitment.Controllers
             var recruitEmployee = ResponseRecruitEmployee.Result.Response;
 
 
-            var exResponse = await _apiService.GetEmployeeExperianceByRecruitJobCode(recruitJobCode, recruitEmployee.RecruitEmployeeCode);
-            var recruitEmployeeExperiance = exResponse.Response;
+            RecruitEmployeeExperianceModel recruitEmployeeExperiance = null;
+            if (recruitEmployee != null)
+            {
+                var exResponse = await _apiService.GetEmployeeExperianceByRecruitJobCode(recruitJobCode, recruitEmployee.RecruitEmployeeCode);
+                recruitEmployeeExperiance = exResponse.Response;
+            }
 
             if (recruitEmployeeExperiance == null)
             {
                 recruitEmployeeExperiance = new RecruitEmployeeExperianceModel
                 {
-                    RecruitEmployeeCode = recruitEmployee.RecruitEmployeeCode,
                     RecruitJobCode = recruitJobCode
                 };
+                if (recruitEmployee != null)
+                    recruitEmployeeExperiance.RecruitEmployeeCode = recruitEmployee.RecruitEmployeeCode;
             }
             ViewBag.EmployeeExperianceForRecruitJob = recruitEmployeeExperiance;
 
