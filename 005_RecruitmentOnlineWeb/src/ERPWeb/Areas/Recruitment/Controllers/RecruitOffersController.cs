@@ -34,7 +34,7 @@ namespace ERPWeb.Areas.Recruitment.Controllers
             var response = await _apiService.GetOnlineJobOffer(recruitJobCode, CurrentUser.ForeignerUserCode);
 
 
-            model = response.Response;
+            model = response?.Response ?? model;
 
             foreach (var item in model)
             {
@@ -80,6 +80,11 @@ namespace ERPWeb.Areas.Recruitment.Controllers
 
                 var response2 = await _apiService.GetRecruitOffersById(JobOfferCode);
                 editedModel = response2.Response;
+
+                if (editedModel == null || editedModel.ForeignerUserCode != CurrentUser.ForeignerUserCode)
+                {
+                    return Json(new { result = false, msg = ValidationMessageRes.GeneralError });
+                }
 
                 editedModel.Comment = comment;
                 editedModel.OfferStatus = action;
