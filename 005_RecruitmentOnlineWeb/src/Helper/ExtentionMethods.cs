@@ -49,7 +49,7 @@ namespace RecruitmentOnlineWeb.Helper
                     return SenEmailByPort465(emailSettings, to, cc, bcc, attachments, subject, mailBody, imagePhysicalPath);
                 }
 
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
                 using (SmtpClient smtp = new SmtpClient(emailSettings.HostName, emailSettings.PortNumber))
                 {
                     MailMessage message = new MailMessage();
@@ -253,7 +253,7 @@ namespace RecruitmentOnlineWeb.Helper
                         //This id will be used in the src attribute
                         string contentId = "pic" + srcPos.ToString();
                         //Replace it with the content Id
-                        body = body.Replace(imagePath, "cid:" + contentId);
+                        body = body.Substring(0, valueStartPos) + "cid:" + contentId + body.Substring(valueEndPos);
 
                         LinkedResource imageresource = new LinkedResource(physicalPath + System.IO.Path.GetFileName(imagePath), "image/jpeg");
                         imageresource.ContentId = contentId;
@@ -325,6 +325,7 @@ namespace RecruitmentOnlineWeb.Helper
             emailSettings.Password = sendPaySlipMailConfig.Password;
             emailSettings.PortNumber = Convert.ToInt32(sendPaySlipMailConfig.Port);
             emailSettings.DisplayName = sendPaySlipMailConfig.DisplayName;
+            emailSettings.FromAddress = sendPaySlipMailConfig.UserName;
             emailSettings.EnableSsl = Convert.ToBoolean(sendPaySlipMailConfig.IsEnableSSL);
 
             try
