@@ -338,11 +338,10 @@ namespace RecruitmentOnlineWeb.IntegrationsManager
             try
             {
                 var resultResponse = JsonConvert.DeserializeObject<FluentValidationResult>(data);
-                // A body that parses but has no Errors keeps the message already set by
-                // GetHttpResponse.
+                // A body that parses but has no Errors moves on to the next error shape.
                 if (resultResponse == null || resultResponse.Errors == null)
                 {
-                    return result;
+                    throw new JsonSerializationException("The body has no validation errors.");
                 }
 
                 // Each field's messages are joined with <br/>, and then the fields are joined the
