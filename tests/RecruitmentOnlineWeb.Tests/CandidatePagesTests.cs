@@ -88,6 +88,7 @@ namespace RecruitmentOnlineWeb.Tests
             Upload("degree.pdf");
             Assert.Contains("\"success\":true", _site.Post("RecruitEmployeeEducation/Save", $"RecruitEmployeeCode={employee}&CountryCode=1&FacultyName=Commerce&EducationStatusCode=2&GradeCode=&TillNow=true&CertificateFilePath=degree.pdf")[2]);
             Assert.Equal("content of degree.pdf", File.ReadAllText(SavedFile("degree.pdf")));
+            Assert.Contains("\"FacultyName\":\"Commerce\"", _site.Get("RecruitEmployeeEducation/RecruitEmployeeEducation_Read", "employeeCode=" + employee)[2]);
 
             Assert.Contains("<option value=\"1\">Mobile</option>", _site.Get("RecruitEmployeeContact/Save", "employeeCode=" + employee)[2]);
             Assert.Contains("\"Success\":false", _site.Post("RecruitEmployeeContact/Save", $"RecruitEmployeeCode={employee}&ContactTypeCode=1&ContactValue=")[2]);

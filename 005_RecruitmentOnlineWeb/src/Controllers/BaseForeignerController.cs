@@ -4,12 +4,14 @@ using Models.Base;
 using Models.Common;
 using Models.Logging;
 using Models.SSTWebClients;
+using RecruitmentOnlineWeb.ApiIntegration.IServices;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -30,6 +32,11 @@ namespace RecruitmentOnlineWeb.Controllers
 
                 return CurrentUser.ForeignerUserCode.ToString("00000000");
             }
+        }
+        protected async Task<bool> IsCurrentRecruitEmployee(IApiOnlineRecruitmentService apiService, int recruitEmployeeCode)
+        {
+            var result = await apiService.GetRecruitEmployeeByForeignerUser(CurrentUser.ForeignerUserCode);
+            return result.IsSucceded && result.Response != null && result.Response.RecruitEmployeeCode == recruitEmployeeCode;
         }
         protected void FillForeignerBranch(string branch)
         {

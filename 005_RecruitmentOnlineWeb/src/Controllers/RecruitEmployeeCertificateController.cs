@@ -26,7 +26,7 @@ namespace RecruitmentOnlineWeb.Controllers
         [ForeignerAudit]
         public async Task<ActionResult> Index(int employeeCode)
         {
-            if(!AppSettings.ModulesLicenses[SystemModules.Recruitment] || employeeCode == 0)
+            if(!AppSettings.ModulesLicenses[SystemModules.Recruitment] || employeeCode == 0 || !await IsCurrentRecruitEmployee(_apiService, employeeCode))
             {
                 return View("Security/UnAuthorizedForeigner");
             }
@@ -46,6 +46,9 @@ namespace RecruitmentOnlineWeb.Controllers
 
         public async Task<ActionResult> RecruitEmployeeCertificate_Read([Kendo.Mvc.UI.DataSourceRequest] Kendo.Mvc.UI.DataSourceRequest request, int employeeCode)
         {
+            if (!await IsCurrentRecruitEmployee(_apiService, employeeCode))
+                return new HttpStatusCodeResult(403);
+
             var response = await _apiService.GetAllRecruitEmployeeCertificate(employeeCode);
             List<RecruitEmployeeCertificateModel> modelRecruitEmployeeCertificate = response.Response;
 

@@ -27,7 +27,7 @@ namespace RecruitmentOnlineWeb.Controllers
         [ForeignerAudit]
         public async Task<ActionResult> Index(int employeeCode)
         {
-            if(!AppSettings.ModulesLicenses[SystemModules.Recruitment] || employeeCode == 0)
+            if(!AppSettings.ModulesLicenses[SystemModules.Recruitment] || employeeCode == 0 || !await IsCurrentRecruitEmployee(_apiService, employeeCode))
             {
                 return View("Security/UnAuthorizedForeigner");
             }
@@ -58,6 +58,9 @@ namespace RecruitmentOnlineWeb.Controllers
 
         public async Task<ActionResult> RecruitEmployeeContact_Read([DataSourceRequest] DataSourceRequest request, int employeeCode)
         {
+            if (!await IsCurrentRecruitEmployee(_apiService, employeeCode))
+                return new HttpStatusCodeResult(403);
+
             var response = await _apiService.GetAllRecruitEmployeeContact(employeeCode);
             List<RecruitEmployeeContactModel> modelRecruitEmployee = response.Response;
 

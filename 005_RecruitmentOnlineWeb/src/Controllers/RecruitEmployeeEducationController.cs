@@ -33,7 +33,7 @@ namespace RecruitmentOnlineWeb.Controllers
         public async Task<ActionResult> Index(int employeeCode)
         {
             if (!AppSettings.ModulesLicenses[SystemModules.Recruitment] ||
-                employeeCode == 0)
+                employeeCode == 0 || !await IsCurrentRecruitEmployee(_apiService, employeeCode))
             {
                 return View("Security/UnAuthorizedForeigner");
             }
@@ -50,6 +50,9 @@ namespace RecruitmentOnlineWeb.Controllers
 
         public async Task<ActionResult> RecruitEmployeeEducation_Read([DataSourceRequest]DataSourceRequest request, int employeeCode)
         {
+            if (!await IsCurrentRecruitEmployee(_apiService, employeeCode))
+                return new HttpStatusCodeResult(403);
+
             var response = await _apiService.GetAllRecruitEmployeeEducation(employeeCode);
             var employeeEducation = response.Response;
             return Json(employeeEducation.ToDataSourceResult(request), JsonRequestBehavior.AllowGet);

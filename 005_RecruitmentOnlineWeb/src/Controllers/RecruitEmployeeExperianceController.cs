@@ -30,7 +30,7 @@ namespace RecruitmentOnlineWeb.Controllers
         public async Task<ActionResult> Index(int employeeCode)
         {
             if (!AppSettings.ModulesLicenses[SystemModules.Recruitment] ||
-                employeeCode == 0)
+                employeeCode == 0 || !await IsCurrentRecruitEmployee(_apiService, employeeCode))
             {
                 return View("Security/UnAuthorizedForeigner");
             }
@@ -47,6 +47,9 @@ namespace RecruitmentOnlineWeb.Controllers
 
         public async Task<ActionResult> RecruitEmployeeExperiance_Read([DataSourceRequest]DataSourceRequest request, int employeeCode)
         {
+            if (!await IsCurrentRecruitEmployee(_apiService, employeeCode))
+                return new HttpStatusCodeResult(403);
+
             var response = await _apiService.GetAllRecruitEmployeeExperiance(employeeCode);
             var employeeExperiance = response.Response;
             return Json(employeeExperiance.ToDataSourceResult(request), JsonRequestBehavior.AllowGet);

@@ -28,7 +28,7 @@ namespace RecruitmentOnlineWeb.Controllers
         [ForeignerAudit]
         public async Task<ActionResult> Index(int employeeCode)
         {
-            if (!AppSettings.ModulesLicenses[SystemModules.Recruitment] || employeeCode == 0)
+            if (!AppSettings.ModulesLicenses[SystemModules.Recruitment] || employeeCode == 0 || !await IsCurrentRecruitEmployee(_apiService, employeeCode))
                 return View("Security/UnAuthorizedForeigner");
 
             ViewBag.EmployeeCode = employeeCode;
@@ -49,6 +49,9 @@ namespace RecruitmentOnlineWeb.Controllers
 
         public async Task<ActionResult> RecruitEmployeeReference_Read([DataSourceRequest] DataSourceRequest request, int employeeCode)
         {
+            if (!await IsCurrentRecruitEmployee(_apiService, employeeCode))
+                return new HttpStatusCodeResult(403);
+
             var response = await _apiService.GetAllRecruitEmployeeReference(employeeCode);
 
             var modelRecruitEmployeeReference  = response.Response;

@@ -31,7 +31,7 @@ namespace RecruitmentOnlineWeb.Controllers
         [ForeignerAudit]
         public async Task<ActionResult> Index(int employeeCode)
         {
-            if (!AppSettings.ModulesLicenses[SystemModules.Recruitment] || employeeCode == 0)
+            if (!AppSettings.ModulesLicenses[SystemModules.Recruitment] || employeeCode == 0 || !await IsCurrentRecruitEmployee(_apiService, employeeCode))
                 return View("Security/UnAuthorizedForeigner");
 
             ViewBag.EmployeeCode = employeeCode;
@@ -54,6 +54,9 @@ namespace RecruitmentOnlineWeb.Controllers
 
         public async Task<ActionResult> RecruitEmployeeSkill_Read([DataSourceRequest] DataSourceRequest request, int employeeCode)
         {
+            if (!await IsCurrentRecruitEmployee(_apiService, employeeCode))
+                return new HttpStatusCodeResult(403);
+
             var response = await _apiService.GetAllRecruitEmployeeSkill(employeeCode);
 
             var modelRecruitEmployeeSkill = response.Response;

@@ -28,7 +28,7 @@ namespace RecruitmentOnlineWeb.Controllers
 
         public async Task<ActionResult> Index(int employeeCode)
         {
-            if (!AppSettings.ModulesLicenses[SystemModules.Recruitment] || employeeCode == 0)
+            if (!AppSettings.ModulesLicenses[SystemModules.Recruitment] || employeeCode == 0 || !await IsCurrentRecruitEmployee(_apiService, employeeCode))
                 return View("Security/UnAuthorizedForeigner");
 
             ViewBag.EmployeeCode = employeeCode;
@@ -47,6 +47,9 @@ namespace RecruitmentOnlineWeb.Controllers
 
         public async Task<ActionResult> RecruitEmployeeTraining_Read([DataSourceRequest]DataSourceRequest request, int employeeCode)
         {
+            if (!await IsCurrentRecruitEmployee(_apiService, employeeCode))
+                return new HttpStatusCodeResult(403);
+
             var response = await _apiService.GetAllRecruitEmployeeTraining(employeeCode);
             var model = response.Response;
             return Json(model.ToDataSourceResult(request), JsonRequestBehavior.AllowGet);

@@ -49,7 +49,7 @@ namespace RecruitmentOnlineWeb.Controllers
 
         public async Task<ActionResult> RecruitEmployeeUndeclaredPosition_Read([DataSourceRequest]DataSourceRequest request, int employeeCode)
         {
-            if (!await IsCurrentRecruitEmployee(employeeCode))
+            if (!await IsCurrentRecruitEmployee(_apiService, employeeCode))
                 return new HttpStatusCodeResult(403);
 
             var response = await _apiService.GetAllRecruitEmployeeUndeclaredPosition(employeeCode);
@@ -124,7 +124,7 @@ namespace RecruitmentOnlineWeb.Controllers
 
             try
             {
-                if (!await IsCurrentRecruitEmployee(recruitEmployeeCode))
+                if (!await IsCurrentRecruitEmployee(_apiService, recruitEmployeeCode))
                     return new HttpStatusCodeResult(403);
 
                 WebApiResponse<int> response = await _apiService.DeleteRecruitEmployeeUndeclaredPosition(positionCode, recruitEmployeeCode);
@@ -148,12 +148,6 @@ namespace RecruitmentOnlineWeb.Controllers
             List<RecruitJobModel> model = response.Response;
 
             return Json(model, JsonRequestBehavior.AllowGet);
-        }
-
-        private async Task<bool> IsCurrentRecruitEmployee(int recruitEmployeeCode)
-        {
-            var result = await _apiService.GetRecruitEmployeeByForeignerUser(CurrentUser.ForeignerUserCode);
-            return result.IsSucceded && result.Response != null && result.Response.RecruitEmployeeCode == recruitEmployeeCode;
         }
 
     }
