@@ -62,6 +62,10 @@ namespace RecruitmentOnlineWeb.Controllers
         {
             try
             {
+                var offer = (await _apiService.GetRecruitOffersById(JobOfferCode)).Response;
+                if (offer == null || offer.ForeignerUserCode != CurrentUser.ForeignerUserCode)
+                    return Json(new { success = false, responseText = ValidationMessageRes.GeneralError });
+
                 WebApiResponse<int> result = await _apiService.JobOfferChangeStatus(JobOfferCode, OfferStatus);
                 return result.IsSucceded ? Json(new { success = true, responseText = ValidationMessageRes.SaveSuccess }) : ResponseFailedMessage<CommonRes>(result.Message, result.StatusCode);
             }
