@@ -39,7 +39,7 @@ namespace RecruitmentOnlineWeb.Controllers
         public async Task<ActionResult> JobOffersApplied_Read([DataSourceRequest] DataSourceRequest request)
         {
             WebApiResponse<System.Collections.Generic.List<JobOfferModel>> result = await _apiService.GetJobOffersApplied(CurrentUser.ForeignerUserCode);
-            return Json(result.Response.ToDataSourceResult(request), JsonRequestBehavior.AllowGet);
+            return Json((result?.Response ?? new System.Collections.Generic.List<JobOfferModel>()).ToDataSourceResult(request), JsonRequestBehavior.AllowGet);
         }
 
         public async Task<ActionResult> OfferDetails(int recruitJobCode, int foreignerUserCode, int? jobOfferCode)
