@@ -24,7 +24,7 @@ function cellText(value) {
 }
 
 function postForm(form) {
-    fetch(form.action, { method: 'POST', body: new FormData(form, (window.event && window.event.submitter) || undefined), credentials: 'same-origin' })
+    fetch(form.getAttribute('action'), { method: 'POST', body: new FormData(form, (window.event && window.event.submitter) || undefined), credentials: 'same-origin' })
         .then(function (r) { return r.json(); })
         .then(function (result) {
             var message = result.message || result.msg || result.Message || (result.success || result.result || result.IsSucceeded ? 'Done' : 'Failed');
