@@ -25,7 +25,7 @@ public static class CommonFunction
     /// <summary>
     /// The text of every page of the PDF, page after page.
     /// </summary>
-    public static string ParsePdfAsync(string path)
+    public static string ParsePdf(string path)
     {
         using var document = PdfDocument.Open(path);
         return string.Join(Environment.NewLine, document.GetPages().Select(page => string.Join(" ", page.GetWords().Select(word => word.Text))));

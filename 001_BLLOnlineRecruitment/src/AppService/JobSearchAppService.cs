@@ -600,7 +600,7 @@ public class JobSearchAppService(IUnitOfWork unitOfWork, IMapper mapper) : Commo
             return;
         }
 
-        var cvText = CommonFunction.ParsePdfAsync(cvPath);
+        var cvText = CommonFunction.ParsePdf(cvPath);
         if (string.IsNullOrEmpty(cvText))
         {
             return;
