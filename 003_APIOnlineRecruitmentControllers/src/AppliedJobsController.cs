@@ -18,6 +18,9 @@ namespace API.OnlineRecruitment.Controllers
         [HttpGet("GetByAppliedJob")]
         public async Task<IActionResult> GetByAppliedJob([FromQuery] int foreignerUserCode, [FromQuery] int recruitJobCode)
         {
+            if (foreignerUserCode != CurrentForeignerUserCode)
+                return Forbid();
+
             try
             {
 
@@ -33,6 +36,9 @@ namespace API.OnlineRecruitment.Controllers
         [HttpGet("GetAppliedJobsByForeignerUser/{foreignerUserCode}")]
         public async Task<IActionResult> GetAppliedJobsByForeignerUser(int foreignerUserCode)
         {
+            if (foreignerUserCode != CurrentForeignerUserCode)
+                return Forbid();
+
             try
             {
 
@@ -48,6 +54,9 @@ namespace API.OnlineRecruitment.Controllers
         [HttpGet("GetJobDocuments/")]
         public async Task<IActionResult> GetJobDocuments([FromQuery] int recruitJobCode, [FromQuery] int foreigneruserCode)
         {
+            if (foreigneruserCode != CurrentForeignerUserCode)
+                return Forbid();
+
             try
             {
 

@@ -14,9 +14,13 @@ namespace API.OnlineRecruitment.Controllers
         {
             _appService = appService;
         }
+        [Authorize]
         [HttpGet("{foreignerUseCode}")]
         public async Task<IActionResult> GetById(int foreignerUseCode)
         {
+            if (foreignerUseCode != CurrentForeignerUserCode)
+                return Forbid();
+
             try
             {
                 ForeignerUserDto foreignerUser = _appService.GetById(foreignerUseCode);

@@ -18,6 +18,9 @@ namespace API.OnlineRecruitment.Controllers
         [HttpGet("{foreignerUserCode}")]
         public async Task<IActionResult> GetAll(int foreignerUserCode)
         {
+            if (foreignerUserCode != CurrentForeignerUserCode)
+                return Forbid();
+
             try
             {
                 List<JobOfferDto> offers = _appService.GetAll(foreignerUserCode);
@@ -32,6 +35,9 @@ namespace API.OnlineRecruitment.Controllers
         [HttpGet("GetOfferDetails")]
         public async Task<IActionResult> GetOfferDetails([FromQuery] int recruitJobCode, [FromQuery] int foreignerUserCode, [FromQuery] int jobOfferCode)
         {
+            if (foreignerUserCode != CurrentForeignerUserCode)
+                return Forbid();
+
             try
             {
 

@@ -61,6 +61,9 @@ namespace API.OnlineRecruitment.Controllers
         [HttpGet("GetLstRecruitJobAnswer")]
         public async Task<IActionResult> GetLstRecruitJobAnswer([FromQuery] int foreignerUserCode, [FromQuery] int recruitJobCode)
         {
+            if (foreignerUserCode != CurrentForeignerUserCode)
+                return Forbid();
+
             try
             {
 

@@ -24,6 +24,9 @@ namespace API.OnlineRecruitment.Controllers
         [HttpGet("GetRecruitEmployeeByForeignerUser/{foreignerUseCode}")]
         public async Task<IActionResult> GetRecruitEmployeeByForeignerUser(int foreignerUseCode) 
         {
+            if (foreignerUseCode != CurrentForeignerUserCode)
+                return Forbid();
+
             try
             {
                 var data = _appService.GetRecruitEmployeeByForeignerUser(foreignerUseCode);

@@ -19,6 +19,9 @@ public class RecruitInterviewStagesController(IRecruitInterviewStagesAppService 
     [HttpGet]
     public async Task<IActionResult> GetAll([FromQuery] int recruitJobCode, [FromQuery] int foreignerUserCode)
     {
+        if (foreignerUserCode != CurrentForeignerUserCode)
+            return Forbid();
+
         try
         {
             var result = _appService.GetJobApplyingStages(recruitJobCode, foreignerUserCode);

@@ -62,6 +62,9 @@ public class RecruitOffersController(IRecruitOffersAppService appService, IInteg
     [HttpGet("GetOnlineJobOffer")]
     public async Task<IActionResult> GetOnlineJobOffer([FromQuery] int recruitJobCode, [FromQuery] int foreignerUserCode)
     {
+        if (foreignerUserCode != CurrentForeignerUserCode)
+            return Forbid();
+
         try
         {
             var result = _appService.GetOnlineJobOffer(recruitJobCode, foreignerUserCode);
@@ -90,6 +93,9 @@ public class RecruitOffersController(IRecruitOffersAppService appService, IInteg
     [HttpGet("GetCandidateName/{foreignerUserCode}")]
     public async Task<IActionResult> GetCandidateName(int foreignerUserCode)
     {
+        if (foreignerUserCode != CurrentForeignerUserCode)
+            return Forbid();
+
         try
         {
             var result = _appService.GetCandidateName(foreignerUserCode);

@@ -42,9 +42,13 @@ public class TermsAndConditionController(ITermsAndConditionAppService appService
         }
     }
 
-    [HttpGet("UpdateIsApproveTermsAndConditions")]
+    [Authorize]
+    [HttpPost("UpdateIsApproveTermsAndConditions")]
     public async Task<IActionResult> UpdateIsApproveTermsAndConditions(int foreignerUserCode)
     {
+        if (foreignerUserCode != CurrentForeignerUserCode)
+            return Forbid();
+
         try
         {
             var result = _appService.UpdateIsApproveTermsAndConditions(foreignerUserCode);

@@ -29,8 +29,8 @@ public class AccountApiTests : IDisposable
         _smtp.Dispose();
     }
 
-    private Task<HttpResponseMessage> Register(string email, string password = "Secret#1", string userName = null) =>
-        _api.Client.PostAsJsonAsync("api/ForeignerHome/RegisterUser", new { Email = email, Password = password, UserName = userName, Name = "Amal Saleh", Arabic_Name = "أمل صالح" });
+    private Task<HttpResponseMessage> Register(string email, string password = "Secret#1") =>
+        _api.Client.PostAsJsonAsync("api/ForeignerHome/RegisterUser", new { Email = email, Password = password, Name = "Amal Saleh", Arabic_Name = "أمل صالح" });
 
     private Task<HttpResponseMessage> Login(string email, string password) => _api.Client.PostAsJsonAsync("api/ForeignerLogin", new { Email = email, Password = password });
 
@@ -48,10 +48,11 @@ public class AccountApiTests : IDisposable
         Assert.Equal(HttpStatusCode.BadRequest, (await Login("amal@example.com", "Secret#1")).StatusCode);
 
         Assert.Equal(1, await (await _api.Client.PutAsync($"api/ForeignerUser/{code}", null)).Content.ReadFromJsonAsync<int>());
-        Assert.True((await _api.Client.GetFromJsonAsync<JsonElement>($"api/ForeignerUser/{code}")).GetProperty("isActive").GetBoolean());
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _api.Client.GetAsync($"api/ForeignerUser/{code}")).StatusCode);
 
         var signedIn = await Json(await Login("Amal@Example.com", "Secret#1"));
         _api.SignIn(signedIn.GetProperty("token").GetString());
+        Assert.True((await _api.Client.GetFromJsonAsync<JsonElement>($"api/ForeignerUser/{code}")).GetProperty("isActive").GetBoolean());
         Assert.Equal(HttpStatusCode.BadRequest, (await _api.Client.GetAsync($"api/RecruitEmployee/GetRecruitEmployeeByForeignerUser/{code}")).StatusCode);
     }
 
@@ -76,7 +77,7 @@ public class AccountApiTests : IDisposable
 
         Assert.Equal("This e-mail is already registered", (await Json(await Register("amal@example.com"))).GetProperty("title").GetString());
         Assert.Equal("This e-mail is already registered", (await Json(await Register("AMAL@EXAMPLE.COM"))).GetProperty("title").GetString());
-        Assert.Equal("This user name is already registered", (await Json(await Register("amal@other.org", userName: "amal"))).GetProperty("title").GetString());
+        Assert.Equal("This user name is already registered", (await Json(await Register("amal@other.org"))).GetProperty("title").GetString());
 
         var invalid = await Register("not-an-email", "");
         Assert.Equal(HttpStatusCode.BadRequest, invalid.StatusCode);
@@ -134,11 +135,18 @@ public class AccountApiTests : IDisposable
     {
         _api.Execute("UPDATE ConfigParameter SET ConfigValue = 'true' WHERE ConfigKey = 'RecActivationWithoutSendingEmail'");
         _api.Execute("INSERT INTO TermsAndConditions (Subject, TermsAndConditions, Arabic_TermsAndConditions, CreatedBy, CreationDate, IsRecruitment, Closed) VALUES ('Other', 'Not these', 'لا', 1, '2026-01-01', 0, 0), ('Terms', 'Be honest', 'كن صادقا', 1, '2026-01-01', 1, 0)");
-        var code = (await Json(await Register("amal@example.com"))).GetProperty("foreignerUserCode").GetInt32();
+        var other = (await Json(await Register("omar@example.com"))).GetProperty("foreignerUserCode").GetInt32();
+        var registered = await Json(await Register("amal@example.com"));
+        var code = registered.GetProperty("foreignerUserCode").GetInt32();
+        Task<HttpResponseMessage> Accept(int foreignerUserCode) => _api.Client.PostAsync($"api/TermsAndCondition/UpdateIsApproveTermsAndConditions?foreignerUserCode={foreignerUserCode}", null);
 
         Assert.Equal("Be honest", (await _api.Client.GetFromJsonAsync<JsonElement>("api/TermsAndCondition/GetTermAndCondition")).GetProperty("termsAndConditions").GetString());
         Assert.False(await _api.Client.GetFromJsonAsync<bool>("api/TermsAndCondition/IsApproveTermsAndConditions?email=amal@example.com"));
-        Assert.Equal(1, await _api.Client.GetFromJsonAsync<int>($"api/TermsAndCondition/UpdateIsApproveTermsAndConditions?foreignerUserCode={code}"));
+        Assert.Equal(HttpStatusCode.Unauthorized, (await Accept(code)).StatusCode);
+        _api.SignIn(registered.GetProperty("token").GetString());
+        Assert.Equal(HttpStatusCode.Forbidden, (await Accept(other)).StatusCode);
+        Assert.Equal(HttpStatusCode.Forbidden, (await _api.Client.GetAsync($"api/ForeignerUser/{other}")).StatusCode);
+        Assert.Equal(1, await (await Accept(code)).Content.ReadFromJsonAsync<int>());
         Assert.True(await _api.Client.GetFromJsonAsync<bool>("api/TermsAndCondition/IsApproveTermsAndConditions?email=amal@example.com"));
     }
 }

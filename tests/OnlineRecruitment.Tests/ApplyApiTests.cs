@@ -134,6 +134,7 @@ public class ApplyApiTests : IDisposable
         Assert.True(applied.GetProperty("isSubmitted").GetBoolean());
         var applications = await _api.Client.GetFromJsonAsync<List<JsonElement>>($"api/AppliedJobs/GetAppliedJobsByForeignerUser/{candidate.ForeignerUserCode}");
         Assert.Equal(("Accountant", true), (applications.Single().GetProperty("recruitJobName").GetString(), applications.Single().GetProperty("hasDocuments").GetBoolean()));
+        Assert.Equal(System.Net.HttpStatusCode.Forbidden, (await _api.Client.GetAsync($"api/AppliedJobs/GetAppliedJobsByForeignerUser/{candidate.ForeignerUserCode + 1}")).StatusCode);
 
         async Task Upload(int type, string file) => (await _api.Client.PostAsJsonAsync("api/AppliedJobs/SaveForeignerUserJobDocuments", new[] { new { candidate.ForeignerUserCode, RecruitJobCode = 1, DocumentTypeCode = type, FileName = file } })).EnsureSuccessStatusCode();
         await Upload(1, "passport-old.pdf");

@@ -1,5 +1,9 @@
+using API.OnlineRecruitment;
+using DAL.OnlineRecruitment.ApplicationContext;
 using DAL.OnlineRecruitment.Entities;
 using DAL.OnlineRecruitment.UnitOfWork;
+using Microsoft.AspNetCore.Http;
+using OnlineRecruitment.TestHost;
 
 namespace OnlineRecruitment.Tests;
 
@@ -39,5 +43,24 @@ public class DataLayerTests
         using var unitOfWork = new UnitOfWork(db.NewContext());
         Assert.Equal("true", unitOfWork.CommonRepository.GetConfigParameter("RecActivationWithoutSendingEmail"));
         Assert.Equal("", unitOfWork.CommonRepository.GetConfigParameter("NoSuchKey"));
+    }
+
+    [Fact]
+    public async Task Requests_that_run_at_once_each_keep_their_own_branch_database()
+    {
+        var folder = Path.Combine(Path.GetTempPath(), "recruitment-tests", Guid.NewGuid().ToString("N"));
+        await using var app = ApiTestHost.Build("--ConnectionData:DataFolder=" + folder);
+        var startup = new Startup(app.Configuration);
+        HttpContext Request(string dbName) => new DefaultHttpContext { RequestServices = app.Services, Request = { Headers = { ["dbName"] = dbName } } };
+        var secondStarted = new TaskCompletionSource();
+        string seenByFirst = null;
+
+        var first = startup.ReadRequestHeaders(Request("BranchA"), async () => { await secondStarted.Task; seenByFirst = ConnectionManager.BranchConnectionString; });
+        await startup.ReadRequestHeaders(Request("BranchB"), () => { secondStarted.SetResult(); return Task.CompletedTask; });
+        await first;
+
+        Assert.EndsWith("BranchA.db", seenByFirst);
+        Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+        Directory.Delete(folder, true);
     }
 }

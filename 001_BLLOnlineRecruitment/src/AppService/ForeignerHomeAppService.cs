@@ -49,9 +49,9 @@ namespace BLL.OnlineRecruitment.AppService
             string RecActivationWithoutSendingEmailValue = _unitOfWork.CommonRepository.GetConfigParameter("RecActivationWithoutSendingEmail");
             if (RecActivationWithoutSendingEmailValue == "true") { model.IsActive = true; }
 
+            model.UserName = model.Email.Split('@')[0];
             if (ValidateSecurityUser(model))
             {
-                model.UserName = model.Email.Split('@')[0];
                 model.Password = EncryptionManagerNew.Encrypt(model.Password);
                 var entity = _mapper.Map<ForeignerUserDto, ForeignerUser>(model);
                 _unitOfWork.Repository<ForeignerUser>().Add(entity);
@@ -92,20 +92,20 @@ namespace BLL.OnlineRecruitment.AppService
                 IsNeedActivation = isNeedActivation,
                 UrlLink = !isNeedActivation ? link : "",
                 message = isNeedActivation ? RecruitmentRes.AccountCreatedSuccessfully : "",
-                Token = !isNeedActivation ? TokenManager.GenerateToken(model.UserName, TokenExpireMinutes) : "",
+                Token = !isNeedActivation ? TokenManager.GenerateToken(model.UserName, model.ForeignerUserCode.GetValueOrDefault(), TokenExpireMinutes) : "",
             };
         }
 
         private bool ValidateSecurityUser(ForeignerUserDto model)
         {
-            if (_unitOfWork.Repository<ForeignerUser>().GetAllQueryable().Any(p => p.UserName == model.UserName && p.ForeignerUserCode != model.ForeignerUserCode))
-            {
-                throw new CustomException(RecruitmentRes.UserNameAlreadyExist);
-            }
-
             if (_unitOfWork.Repository<ForeignerUser>().GetAllQueryable().Any(p => p.Email == model.Email && p.ForeignerUserCode != model.ForeignerUserCode))
             {
                 throw new CustomException(RecruitmentRes.EmailAlreadyExist);
+            }
+
+            if (_unitOfWork.Repository<ForeignerUser>().GetAllQueryable().Any(p => p.UserName == model.UserName && p.ForeignerUserCode != model.ForeignerUserCode))
+            {
+                throw new CustomException(RecruitmentRes.UserNameAlreadyExist);
             }
 
             return true;

@@ -44,7 +44,7 @@ namespace BLL.OnlineRecruitment.AppService
                 UserName = foreignerUser.UserName,
                 Email = foreignerUser.Email,
                 PersonalPhoto = foreignerUser.PersonalPhoto,
-                Token = TokenManager.GenerateToken(foreignerUser.UserName, TokenExpireMinutes),
+                Token = TokenManager.GenerateToken(foreignerUser.UserName, foreignerUser.ForeignerUserCode, TokenExpireMinutes),
                 IsGeneralPassword = password == GeneralPassword,
                 IsActive = foreignerUser.IsActive,
                 IsNeedActivation = false

@@ -8,13 +8,14 @@ namespace BLL.OnlineRecruitment.Helper;
 public static class TokenManager
 {
     /// <summary>
-    /// A JWT for the user, signed with TokenData's secret, valid for the given minutes.
+    /// A JWT for the user (its name and its foreigner user code), signed with TokenData's secret, valid for
+    /// the given minutes.
     /// </summary>
-    public static string GenerateToken(string userName, int expireMinutes)
+    public static string GenerateToken(string userName, int foreignerUserCode, int expireMinutes)
     {
         var descriptor = new SecurityTokenDescriptor
         {
-            Subject = new ClaimsIdentity([new Claim(ClaimTypes.Name, userName ?? "")]),
+            Subject = new ClaimsIdentity([new Claim(ClaimTypes.Name, userName ?? ""), new Claim(ClaimTypes.NameIdentifier, foreignerUserCode.ToString())]),
             Issuer = TokenData.issuer,
             Audience = TokenData.audience,
             Expires = DateTime.UtcNow.AddMinutes(expireMinutes),

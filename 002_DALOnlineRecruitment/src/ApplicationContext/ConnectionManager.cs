@@ -4,33 +4,39 @@ namespace DAL.OnlineRecruitment.ApplicationContext;
 
 /// <summary>
 /// The connection state of the current request, set by Startup's middleware from the settings and the
-/// request headers.
+/// request headers. Each value is an AsyncLocal, so requests that run at the same time keep their own.
 /// </summary>
 public static class ConnectionManager
 {
-    public static string dbServer { get; set; }
+    private static readonly AsyncLocal<string> _dbServer = new(), _dbName = new(), _logDbName = new(), _dbClientServer = new(), _branchConnectionString = new(), _branchLogConnectionString = new();
 
-    public static string dbName { get; set; }
+    private static readonly AsyncLocal<int> _clientCode = new(), _actionBy = new(), _branchId = new();
 
-    public static string logDbName { get; set; }
+    private static readonly AsyncLocal<BranchData> _branch = new();
 
-    public static string dbClientServer { get; set; }
+    public static string dbServer { get => _dbServer.Value; set => _dbServer.Value = value; }
 
-    public static int ClientCode { get; set; }
+    public static string dbName { get => _dbName.Value; set => _dbName.Value = value; }
 
-    public static int ActionBy { get; set; }
+    public static string logDbName { get => _logDbName.Value; set => _logDbName.Value = value; }
 
-    public static int BranchId { get; set; }
+    public static string dbClientServer { get => _dbClientServer.Value; set => _dbClientServer.Value = value; }
+
+    public static int ClientCode { get => _clientCode.Value; set => _clientCode.Value = value; }
+
+    public static int ActionBy { get => _actionBy.Value; set => _actionBy.Value = value; }
+
+    public static int BranchId { get => _branchId.Value; set => _branchId.Value = value; }
 
     public static string OpenAIApiKey { get; set; }
 
     public static string OpenAIChatCompletionsUrl { get; set; }
 
-    public static BranchData Branch { get; private set; }
+    public static BranchData Branch { get => _branch.Value; private set => _branch.Value = value; }
 
-    public static string BranchConnectionString { get; private set; }
+    public static string BranchConnectionString { get => _branchConnectionString.Value; private set => _branchConnectionString.Value = value; }
 
-    public static string BranchLogConnectionString { get; private set; }
+    public static string BranchLogConnectionString { get => _branchLogConnectionString.Value; private set => _branchLogConnectionString.Value = value; }
 
     /// <summary>
     /// The branch databases sit on the client's server when one is set, else on dbServer.

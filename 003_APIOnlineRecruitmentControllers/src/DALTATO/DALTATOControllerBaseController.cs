@@ -1,11 +1,12 @@
 using DALTATO.Integration;
 using Microsoft.AspNetCore.Mvc;
+using System.Security.Claims;
 
 namespace DALTATO.ApiCoreBase;
 
 /// <summary>
 /// The controllers' base: route api/[controller], API behaviour (validation answers 400 with its errors),
-/// and the request's header values the services log and mail with.
+/// the request's header values the services log and mail with, and the signed-in candidate.
 /// </summary>
 [ApiController]
 [Route("api/[controller]")]
@@ -31,6 +32,11 @@ public class DALTATOControllerBaseController(IConfiguration configuration, IInte
     protected bool IsSendMail => !bool.TryParse(Header("isSendMail"), out var value) || value;
 
     protected bool IsGeneralPassword => bool.TryParse(Header("IsGeneralPassword"), out var value) && value;
+
+    /// <summary>
+    /// The signed-in candidate's foreigner user code, from the token; 0 without one.
+    /// </summary>
+    protected int CurrentForeignerUserCode => int.TryParse(User.FindFirstValue(ClaimTypes.NameIdentifier), out var value) ? value : 0;
 
     protected IActionResult GetOk(object result) => Ok(result);
 

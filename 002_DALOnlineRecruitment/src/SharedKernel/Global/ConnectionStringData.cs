@@ -6,7 +6,7 @@ namespace SharedKernel.Global;
 /// <summary>
 /// Builds the connection strings of the ERP's databases. SQL Server is the default; the setting
 /// ConnectionData:Provider = Sqlite selects the SQLite stand-in, where a database is the file
-/// DataFolder/name.db and the server name is not used.
+/// DataFolder/name.db (a name is kept inside that folder) and the server name is not used.
 /// </summary>
 public static class ConnectionStringData
 {
@@ -24,7 +24,7 @@ public static class ConnectionStringData
         if (IsSqlite)
         {
             Directory.CreateDirectory(DataFolder ?? ".");
-            return new SqliteConnectionStringBuilder { DataSource = Path.Combine(DataFolder ?? "", database + ".db") }.ToString();
+            return new SqliteConnectionStringBuilder { DataSource = Path.Combine(DataFolder ?? "", Path.GetFileName(database) + ".db") }.ToString();
         }
 
         var builder = new SqlConnectionStringBuilder { DataSource = server, InitialCatalog = database, TrustServerCertificate = true };
