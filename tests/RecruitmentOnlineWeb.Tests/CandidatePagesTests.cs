@@ -151,6 +151,32 @@ namespace RecruitmentOnlineWeb.Tests
         }
 
         [Fact]
+        public void The_candidate_gives_an_opinion_on_an_interview_stage_of_their_own_only()
+        {
+            _fixture.Execute("OnlineRecruitment", @"
+                INSERT INTO ForeignerUser (ForeignerUserCode, UserName, Password, Email, IsActive, Name, Arabic_Name, ApproveTermsAndConditions) VALUES (2, 'omar', 'x', 'omar@example.com', 1, 'Omar', 'عمر', 1);
+                INSERT INTO Rec_PersonalInterviewStages (PersonalInterviewStageCode, Name, Arabic_Name, Subject, Body, NeedInvatition, NeedCandidateOpinion) VALUES (1, 'HR interview', 'مقابلة', 'Interview', 'Come', 1, 1);
+                INSERT INTO Rec_JobApplyingStages (JobApplyingStageCode, RecruitJobCode, ForeignerUserCode, PersonalInterviewStageCode, SendInvetation) VALUES (1, 2, 1, 1, 1), (2, 2, 2, 1, 1);");
+
+            Assert.Contains("HR interview", _site.Get("Recruitment/RecruitInterviewStages/Index", "recruitJobCode=2")[2]);
+            Assert.Contains("\"result\":true", _site.Post("Recruitment/RecruitInterviewStages/Save", "JobApplyingStageCode=1&CandidateOpinion=Sunday")[2]);
+            Assert.Contains("\"result\":false", _site.Post("Recruitment/RecruitInterviewStages/Save", "JobApplyingStageCode=2&CandidateOpinion=Monday")[2]);
+            Assert.Equal("Sunday|", _fixture.Query("OnlineRecruitment", "SELECT group_concat(ifnull(CandidateOpinion, ''), '|') FROM (SELECT CandidateOpinion FROM Rec_JobApplyingStages ORDER BY JobApplyingStageCode)"));
+        }
+
+        [Fact]
+        public void A_declared_position_is_edited_in_its_form_not_declared_again()
+        {
+            var employee = SaveProfile();
+            Assert.Contains("\"success\":true", _site.Post("RecruitEmployeeUndeclaredPosition/Save", $"positionCode=P1&recruitEmployeeCode={employee}")[2]);
+            var id = _fixture.Query("OnlineRecruitment", "SELECT RecruitEmployeeUndeclaredPositionCode FROM Rec_RecruitEmployeeUndeclaredPosition");
+
+            Assert.Contains($"name=\"id\" value=\"{id}\"", _site.Get("RecruitEmployeeUndeclaredPosition/Save", $"recruitEmployeeCode={employee}&id={id}")[2]);
+            Assert.Contains("\"success\":true", _site.Post("RecruitEmployeeUndeclaredPosition/Save", $"positionCode=P2&recruitEmployeeCode={employee}&id={id}")[2]);
+            Assert.Equal("P2", _fixture.Query("OnlineRecruitment", "SELECT group_concat(PositionCode) FROM Rec_RecruitEmployeeUndeclaredPosition"));
+        }
+
+        [Fact]
         public void The_terms_page_records_the_acceptance_and_a_decline_leaves_the_candidate_signed_out()
         {
             _fixture.Execute("OnlineRecruitment", @"

@@ -84,12 +84,13 @@ namespace RecruitmentOnlineWeb.Controllers
         }
 
         [HttpPost]
-        public async Task<ActionResult> Save(string positionCode, int recruitEmployeeCode)
+        public async Task<ActionResult> Save(string positionCode, int recruitEmployeeCode, int? id)
         {
             if (!AppSettings.ModulesLicenses[SystemModules.Recruitment])
                 return View("Security/UnAuthorizedForeigner");
 
             RecruitEmployeeUndeclaredPositionModel model = new RecruitEmployeeUndeclaredPositionModel();
+            model.RecruitEmployeeUndeclaredPositionCode = id;
             model.PositionCode = positionCode;
             model.RecruitEmployeeCode = recruitEmployeeCode;
 

@@ -539,9 +539,8 @@ namespace RecruitmentOnlineWeb.ApiIntegration.Services
 
         public async Task<WebApiResponse<int>> UpdateIsApproveTermsAndConditions(int foreignerUserCode)
         {
-            // Although it records approval, this call is made through GET with the user code in the query.
-            // Changing it to another verb requires the endpoint to accept that verb.
-            return await _integrationManager.Get<int>(CommonHelper.ApiUrl, $"TermsAndCondition/UpdateIsApproveTermsAndConditions", new Dictionary<string, object> { { "foreignerUserCode", foreignerUserCode } });
+            // It records approval, so it is a POST, with the user code in the query.
+            return await _integrationManager.Post<int>(CommonHelper.ApiUrl, $"TermsAndCondition/UpdateIsApproveTermsAndConditions", new Dictionary<string, object> { { "foreignerUserCode", foreignerUserCode } });
         }
 
         public async Task<WebApiResponse<List<RecruitJobModel>>> FlutterSearchOnlineJobs()

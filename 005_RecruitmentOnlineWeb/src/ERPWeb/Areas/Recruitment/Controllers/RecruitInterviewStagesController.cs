@@ -46,6 +46,12 @@ namespace ERPWeb.Areas.Recruitment.Controllers
             }
             try
             {
+                var stage = (await _apiService.GetJobApplyingStage(JobApplyingStageCode)).Response;
+                if (stage == null || stage.ForeignerUserCode != CurrentUser.ForeignerUserCode)
+                {
+                    return Json(new { result = false, msg = ValidationMessageRes.GeneralError });
+                }
+
                 var response = await _apiService.SaveJobApplyingStage(JobApplyingStageCode, CandidateOpinion);
 
                 return response.IsSucceded ? Json(new { result = true, msg = ValidationMessageRes.SaveSuccess })
